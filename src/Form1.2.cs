@@ -90,7 +90,7 @@ namespace startevery
         Point setHotkeyPosition()
         {
             HotkeyPositionEnum hotkeyPosClass = (HotkeyPositionEnum)Properties.Settings.Default.hotkeyCursorPosition;
-            if (hotkeyPosClass == HotkeyPositionEnum.MousePointer)
+            if (hotkeyPosClass == HotkeyPositionEnum.CursorPosition)
             {
                 return Cursor.Position;
             }
@@ -857,8 +857,8 @@ namespace startevery
             try
             {
                 PowerOffEnum powerOffMode = (PowerOffEnum)Properties.Settings.Default.defaultPowerOff;
-                // With NoClick, clicking the power item only opens its submenu and runs no action.
-                if (powerOffMode == PowerOffEnum.NoClick) return;
+                // With disabled, clicking the power item only opens its submenu and runs no action.
+                if (powerOffMode == PowerOffEnum.disabled) return;
                 if (powerOffMode == PowerOffEnum.shutdown)
                 {
                     shutDownMenu.PerformClick();
@@ -916,7 +916,7 @@ namespace startevery
                 settingsMenu.Image = (Image)ClassMyImages.ChangeToColor(Properties.Resources.settings, menuFontColor);
                 // Status images come from savedSettings, while the key and click toggles below
                 // read Properties.Settings.Default.
-                activeCornersMenu.Image = (savedSettings.activeCornersMode == (int)ActiveCornersEnum.NoCornerActive ? disableImage : enableImage);
+                activeCornersMenu.Image = (savedSettings.activeCornersMode == (int)ActiveCornersEnum.Disable ? disableImage : enableImage);
                 // The saved menu, panel and icon theme sizes index the number images directly.
                 menuSizeMenu.Image = (Image)ClassMyImages.ChangeToColor((Bitmap)SubMenu.numbersPng[savedSettings.menuSize], menuFontColor);
                 panelMenu.Image = (Image)ClassMyImages.ChangeToColor((Bitmap)SubMenu.numbersPng[savedSettings.panelSize], menuFontColor);

@@ -109,8 +109,71 @@ namespace startevery {
 
         #region ToClasses
         public static ToolStripMenuItem windows10SettingsMenuOrig = null;
+        public static ToolStripMenuItem othersMenuOrig = null;
+        public static ToolStripMenuItem powerMenuOrig = null;
+        public static ToolStripMenuItem systemMenuOrig = null;
+        public static ContextMenuStrip staticContextMenuStrip1 = null;
+        public static Timer timerAh = null;
 
         #endregion
+
+        //texts: the export/import element names and FormOnOff values are the settings' own names
+        private const string settingsText = "settings";
+        private const string customColorsText = "customColors";
+        private const string colorProfileText = "colorProfile";
+        private const string menuFontsText = "menuFonts";
+        private const string menuSizeText = "menuSize";
+        private const string imageSize1Text = "imageSize1";
+        private const string imageSize2Text = "imageSize2";
+        private const string imageSize3Text = "imageSize3";
+        private const string iconThemeText = "iconTheme";
+        private const string panelSizeText = "panelSize";
+        private const string darkThemeText = "darkTheme";
+        private const string classicFontStyleText = "classicFontStyle";
+        private const string enabledMenuEnumsText = "enabledMenuEnums";
+        private const string CustomMenuNameText = "CustomMenuName";
+        private const string CustomMenuPathText = "CustomMenuPath";
+        private const string win10AppsSettingsText = "win10AppsMenu";
+        private const string extendedMostUsedText = "extendedMostUsed";
+        private const string reversePart1Text = "reversePart1";
+        private const string reversePart2Text = "reversePart2";
+        private const string swapPartsText = "swapParts";
+        private const string hideMostUsedText = "hideMostUsed";
+        private const string hideRecentText = "hideRecent";
+        private const string hidePowerOffText = "hidePowerOff";
+        private const string filePreviewSizeText = "filePreviewSize";
+        private const string enableTextPreviewText = "enableTextPreview";
+        private const string enableImagePreviewText = "enableImagePreview";
+        private const string enableFileInfoText = "enableFileInfo";
+        private const string textExtensionsText = "textExtensions";
+        private const string imageExtensionsText = "imageExtensions";
+        private const string enablePropertiesText = "enableProperties";
+        private const string enableVirusTotalText = "enableVirusTotal";
+        private const string enablePowerShellText = "enablePowerShell";
+        private const string enableCmdText = "enableCmd";
+        private const string enableOpenFolderText = "enableOpenFolder";
+        public const string openAllItemsText = "Open All Items";
+        private string sufFix = " *";
+        private string customText = "Custom";
+        private string runasText = "runas";
+        private string restartArg = "restart";
+        private string restartAsAdminMenuText = "";
+        private string ewiFileDescription = "Start Everywhere Settings";
+        private string shellGodmode = "shell:::{ED7BA470-8E54-465E-825C-99712043E01C}";
+        private string currentDirectory = "";
+
+        private Rectangle prevWorkingArea, virtScreenRect, startOrbRect;
+        private IntPtr hwndTaskBarButton = IntPtr.Zero, ptrHook = IntPtr.Zero;
+        private KeyboardHook hook;
+        private LowLevelKeyboardProc mouseProc;
+        private bool menuOpened, isStartted, m_firstClick, isAdminMode, startedKeyHook, startedMouseHook;
+        private Point m_firstClickLoc;
+        private int lastCursorX, lastCursorY;
+        private List<Point> activeCornerPoints = new List<Point>();
+        private List<ToolsMenuStruct> toolsMenuItemsList = new List<ToolsMenuStruct>();
+        private Image enableImage, disableImage;
+        private ToolStripItem lastGoodmodeRootMenu;
+        private object lastGoodmodeItem;
 
         /// <summary>
         /// A process-wide message filter that lets the mouse wheel scroll a drop-down menu the

@@ -493,6 +493,13 @@ namespace startevery.Properties {
             }
         }
         
+        internal static System.Drawing.Bitmap el {
+            get {
+                object obj = ResourceManager.GetObject("el", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         internal static System.Drawing.Bitmap en {
             get {
                 object obj = ResourceManager.GetObject("en", resourceCulture);

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace startevery
+{
+    public class FormTranslate : Form
+    {
+    }
+}
