@@ -136,6 +136,8 @@ namespace startevery
                 systemItemsImageDict[item.Tag.ToString()] = (Image)Properties.Resources.ResourceManager.GetObject(item.Tag.ToString()) ?? Properties.Resources.win10settings;
             }
             windows10SettingsMenu.DropDownOpened += MainMenu.MenuItem_DropDownOpened;
+            // The drives are listed on opening; the placeholder lets the item open (as after its close).
+            drivesMenu.DropDownItems.Add("Cica");
 
             toolsMenuItemsList = new List<ToolsMenuStruct> {
                 new ToolsMenuStruct { AppName = "Tabbed Explorer", ProcessName = "TabbedExplorer", url = "https://www.tools-site.example/index.php/tabbed-explorer", Icon = Properties.Resources.tabbedexplorer },

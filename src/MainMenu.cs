@@ -128,6 +128,11 @@ namespace startevery
 
             // These are shared instances. Adding them here takes them from any strip that held
             // them before, since a ToolStripItem has one owner.
+            // Mono's Add leaves the item in its old owner's list too, so it is taken out first.
+            foreach (ToolStripItem shared in new ToolStripItem[] { Form1.powerMenuOrig, Form1.othersMenuOrig, Form1.systemMenuOrig, SubMenu.mostUsedMenu, SubMenu.recentMenu })
+            {
+                if (shared.Owner != null) shared.Owner.Items.Remove(shared);
+            }
             contextMenuStrip.Items.Add(Form1.powerMenuOrig);
             contextMenuStrip.Items.Add(Form1.othersMenuOrig);
             contextMenuStrip.Items.Add(Form1.systemMenuOrig);
