@@ -156,7 +156,7 @@ namespace startevery {
         private string sufFix = " *";
         private string customText = "Custom";
         private string runasText = "runas";
-        private string restartArg = "restart";
+        private string restartArg = "pp1966";
         private string restartAsAdminMenuText = "";
         private string ewiFileDescription = "Start Everywhere Settings";
         private string shellGodmode = "shell:::{ED7BA470-8E54-465E-825C-99712043E01C}";
