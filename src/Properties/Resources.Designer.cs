@@ -884,6 +884,24 @@ namespace startevery.Properties {
             }
         }
         
+        internal static string startevery_lang_cs {
+            get {
+                return ResourceManager.GetString("startevery_lang_cs", resourceCulture);
+            }
+        }
+        
+        internal static string startevery_lang_de {
+            get {
+                return ResourceManager.GetString("startevery_lang_de", resourceCulture);
+            }
+        }
+        
+        internal static string startevery_lang_el {
+            get {
+                return ResourceManager.GetString("startevery_lang_el", resourceCulture);
+            }
+        }
+        
         internal static string startevery_lang_es {
             get {
                 return ResourceManager.GetString("startevery_lang_es", resourceCulture);
