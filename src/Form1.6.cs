@@ -70,6 +70,8 @@ namespace startevery
             AddMenuItemsEvents(othersMenu.DropDownItems);
             LangClass.currentLanguageOut(this);
             LangClass.updateCtxMenuLang();
+            // Filled again on each opening; filled here so the item opens as a submenu.
+            LangClass.buildTranslatorsMenu(translatorsMenu);
             try
             {
                 // Mono's ToolStrip has no ScrollInternal, and the handler's type initializer then throws.
