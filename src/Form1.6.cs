@@ -189,7 +189,7 @@ namespace startevery
             }
         }
 
-        private ToolStripMenuItem getOpenAllItemsMenu()
+        public static ToolStripMenuItem getOpenAllItemsMenu()
         {
             ToolStripMenuItem item = new ToolStripMenuItem(LangClass.getTextFromDict("OpenAllItems")) { Tag = openAllItemsText, ForeColor = menuFontColor };
             if (item.Text == "Text missing") item.Text = openAllItemsText;

@@ -1,0 +1,232 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace startevery.Tests
+{
+    public class SubMenuTests
+    {
+        /// <summary>A new folder holding the given files (subfolders where a name ends in "/").</summary>
+        static string Folder(params string[] names)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            foreach (string name in names)
+            {
+                if (name.EndsWith("/")) Directory.CreateDirectory(Path.Combine(dir, name));
+                else File.WriteAllText(Path.Combine(dir, name), "text of " + name);
+            }
+            return dir;
+        }
+
+        /// <summary>The root item MainMenu.init builds for a menu type, Custom 1 showing dir.</summary>
+        static ToolStripMenuItem RootItem(Form1 form, MenuTypeEnum type, string dir = "")
+        {
+            App.Settings.CustomMenuPath[0] = dir;
+            App.Settings.enabledMenuEnums.Add(((int)type).ToString());
+            ContextMenuStrip menu = App.Get<ContextMenuStrip>(form, "contextMenuStrip1");
+            MainMenu.init(menu);
+            return menu.Items.OfType<ToolStripMenuItem>().First(x => x.Tag is menuTypeStruct && ((menuTypeStruct)x.Tag).menuType == type);
+        }
+
+        /// <summary>Opens a folder item as the menu does and returns the texts shown.</summary>
+        static List<string> Open(ToolStripMenuItem item)
+        {
+            SubMenu.NewItem_DropDownOpening(item, EventArgs.Empty);
+            return item.DropDownItems.Cast<ToolStripItem>().Select(x => x is ToolStripSeparator ? "-" : x.Tag as string == Form1.openAllItemsText ? "open all" : x.Text).ToList();
+        }
+
+        static ToolStripMenuItem Item(ToolStripMenuItem menu, string text)
+        {
+            return menu.DropDownItems.OfType<ToolStripMenuItem>().First(x => x.Text == text);
+        }
+
+        [Fact]
+        public void DesktopListsFoldersThenFilesAndSubfoldersOpenTheSameWay()
+        {
+            Form1 form = App.Start();
+            string desktop = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
+            Directory.CreateDirectory(Path.Combine(desktop, "Projects", "Inner"));
+            File.WriteAllText(Path.Combine(desktop, "Projects", "plan.md"), "x");
+            File.WriteAllText(Path.Combine(desktop, "b.txt"), "x");
+            File.WriteAllText(Path.Combine(desktop, "a.txt"), "x");
+
+            ToolStripMenuItem desktopMenu = RootItem(form, MenuTypeEnum.Desktop2);
+            Assert.Equal(new[] { "open all", "Projects", "-", "a.txt", "b.txt" }, Open(desktopMenu));
+            Assert.Equal(new[] { "open all", "Inner", "-", "plan.md" }, Open(Item(desktopMenu, "Projects")));
+            Assert.Equal(Path.Combine(desktop, "a.txt"), Item(desktopMenu, "a.txt").Tag);
+            form.Close();
+        }
+
+        [Fact]
+        public void LaunchingAFileRunsItAndCountsItInMostUsed()
+        {
+            Form1 form = App.Start();
+            string dir = Folder();
+            string marker = Path.Combine(dir, "ran.log");
+            string script = Path.Combine(dir, "go.sh");
+            File.WriteAllText(script, "#!/bin/sh\necho ran >> '" + marker + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + script).WaitForExit();
+            App.Settings.extendedMostUsed = true;
+            ToolStripMenuItem custom = RootItem(form, MenuTypeEnum.Custom1, dir);
+            Open(custom);
+
+            Item(custom, "go.sh").PerformClick();
+            Item(custom, "go.sh").PerformClick();
+            for (int i = 0; i < 50 && (!File.Exists(marker) || File.ReadAllLines(marker).Length < 2); i++) Thread.Sleep(100);
+            Assert.Equal(2, File.ReadAllLines(marker).Length);
+            Assert.Equal(new[] { "2|" + script }, App.Settings.mostUsedFile.Cast<string>());
+
+            App.Call(typeof(SubMenu), "MostUsedMenu_DropDownOpening", SubMenu.mostUsedMenu, EventArgs.Empty);
+            Assert.Equal(new[] { "go.sh [2]" }, SubMenu.mostUsedMenu.DropDownItems.Cast<ToolStripItem>().Select(x => x.Text));
+            Assert.Equal(script, SubMenu.mostUsedMenu.DropDownItems[0].Tag);
+            form.Close();
+        }
+
+        [Fact]
+        public void RecentListsTheRecentFolderNewestFirst()
+        {
+            Form1 form = App.Start();
+            string dir = Folder("a.txt", "b.txt", "c.txt");
+            File.SetLastWriteTime(Path.Combine(dir, "a.txt"), DateTime.Now.AddDays(-2));
+            File.SetLastWriteTime(Path.Combine(dir, "b.txt"), DateTime.Now.AddDays(-1));
+            // Mono has no Recent folder, so the test points the menu at one.
+            FieldInfo recentFolder = typeof(SubMenu).GetField("recentFolder", BindingFlags.Static | BindingFlags.NonPublic);
+            object saved = recentFolder.GetValue(null);
+            recentFolder.SetValue(null, dir);
+            try
+            {
+                App.Call(typeof(SubMenu), "RecentMenu_DropDownOpening", SubMenu.recentMenu, EventArgs.Empty);
+                Assert.Equal(new[] { "c.txt", "b.txt", "a.txt" }, SubMenu.recentMenu.DropDownItems.Cast<ToolStripItem>().Select(x => x.Text));
+            }
+            finally
+            {
+                recentFolder.SetValue(null, saved);
+            }
+            form.Close();
+        }
+
+        [Fact]
+        public void TextFileShowsItsTextThenTheEnabledFileInfoActions()
+        {
+            Form1 form = App.Start();
+            App.Settings.filePreviewSize = 2;
+            App.Settings.enableVirusTotal = false;
+            ToolStripMenuItem custom = RootItem(form, MenuTypeEnum.Custom1, Folder("note.txt"));
+            Open(custom);
+            ToolStripMenuItem note = Item(custom, "note.txt");
+
+            App.Call(typeof(SubMenu), "FileItem_DropDownOpening", note, EventArgs.Empty);
+            ToolStripControlHost preview = Assert.IsType<ToolStripControlHost>(note.DropDownItems[0]);
+            Assert.Equal("text of note.txt", preview.Control.Text);
+            Assert.Equal(new Size(300, 300), preview.Control.Size);
+            Assert.IsType<ToolStripSeparator>(note.DropDownItems[1]);
+            Assert.Equal(new[] { "Properties", "OpenFolder", "PowerShell", "Cmd" }, note.DropDownItems.Cast<ToolStripItem>().Skip(2).Select(x => x.Tag));
+            form.Close();
+        }
+
+        [Fact]
+        public void MenuOrderSettingsOpensOneFormOnOffWhoseTogglesSaveTheSettings()
+        {
+            Form1 form = App.Start();
+            ToolStripMenuItem settingsItem = App.Get<ToolStripMenuItem>(form, "settingsMenuOrderMenu");
+            settingsItem.Tag = new Dictionary<string, string> { { "Hide - Recent", "hideRecent" }, { "Swap", "swapParts" } };
+            App.Click(form, "mainMenuOrderMenu_DropDownItemClicked", settingsItem);
+            App.Click(form, "mainMenuOrderMenu_DropDownItemClicked", settingsItem);
+            App.Pump();
+            FormOnOff onOff = Assert.Single(Application.OpenForms.OfType<FormOnOff>());
+
+            CheckBox hideRecent = onOff.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<CheckBox>().First(x => x.Text == "Hide - Recent");
+            hideRecent.Checked = true;
+            Assert.True(App.Settings.hideRecent);
+            onOff.Size = new Size(420, 320);
+            onOff.Close();
+            Assert.Equal(new Size(420, 320), App.Settings.formOnOffSize);
+            form.Close();
+        }
+
+        [Fact]
+        public void FoldersAndFilesStopAtTheirLimits()
+        {
+            Form1 form = App.Start();
+            App.Settings.maxDirItems = 2;
+            App.Settings.maxFileItems = 3;
+            ToolStripMenuItem custom = RootItem(form, MenuTypeEnum.Custom1, Folder("d1/", "d2/", "d3/", "f1", "f2", "f3", "f4"));
+            Assert.Equal(new[] { "open all", "d1", "d2", "-", "f1", "f2", "f3" }, Open(custom));
+            form.Close();
+        }
+
+        [Fact]
+        public void LongNamesAreCutToMaxFileNameLenghtWithAnEllipsis()
+        {
+            App.Fresh();
+            App.Settings.maxFileNameLenght = 20;
+            Assert.Equal("abcdefghijklmnopq...", SubMenu.cutFileName("abcdefghijklmnopqrstuvwxyz.txt"));
+            Assert.Equal("abcdefghijklmnop.txt", SubMenu.cutFileName("abcdefghijklmnop.txt"));
+        }
+
+        [Fact]
+        public void ExtensionsAreHiddenAsShowExtensionSays()
+        {
+            App.Fresh();
+            string[] names = { "setup.exe", "app.lnk", "site.url", "notes.txt" };
+            App.Settings.showExtension = (int)ShowExtensionEnum.hideAll;
+            Assert.Equal(new[] { "setup", "app", "site", "notes" }, names.Select(x => SubMenu.cutFileName(x)));
+            Assert.Equal("Mr. Smith", SubMenu.cutFileName("Mr. Smith", false));
+            App.Settings.showExtension = (int)ShowExtensionEnum.hidePrograms;
+            Assert.Equal(new[] { "setup", "app", "site", "notes.txt" }, names.Select(x => SubMenu.cutFileName(x)));
+            App.Settings.showExtension = (int)ShowExtensionEnum.showall;
+            Assert.Equal(names, names.Select(x => SubMenu.cutFileName(x)));
+        }
+
+        [Fact]
+        public void HiddenItemsShowOnlyWithShowHiddenItems()
+        {
+            // Mono gives names starting with a dot the Hidden attribute.
+            Form1 form = App.Start();
+            string dir = Folder(".secret/", ".hidden.txt", "shown.txt");
+            Assert.Equal(new[] { "open all", "shown.txt" }, Open(RootItem(form, MenuTypeEnum.Custom1, dir)));
+
+            App.Settings.showHiddenItems = true;
+            App.Call(form, "setAttrMask");
+            Assert.Equal(new[] { "open all", ".secret", "-", ".hidden.txt", "shown.txt" }, Open(RootItem(form, MenuTypeEnum.Custom1, dir)));
+            form.Close();
+        }
+
+        [Fact]
+        public void FilesAreGroupedByFirstLetterOnlyPastGroupFromWithGroupingOn()
+        {
+            Form1 form = App.Start();
+            string[] names = Enumerable.Range(0, 31).Select(i => (i < 20 ? "a" : "B") + i.ToString("00")).ToArray();
+            string dir = Folder(names.Concat(new[] { "sub/" }).ToArray());
+
+            ToolStripMenuItem custom = RootItem(form, MenuTypeEnum.Custom1, dir);
+            Assert.Equal(new[] { "open all", "sub", "-", "A", "B" }, Open(custom));
+            Assert.Equal(names.Take(20), Item(custom, "A").DropDownItems.Cast<ToolStripItem>().Select(x => x.Text));
+            Assert.Equal(names.Skip(20), Item(custom, "B").DropDownItems.Cast<ToolStripItem>().Select(x => x.Text));
+
+            App.Settings.groupFrom = 31;
+            Assert.Equal(34, Open(RootItem(form, MenuTypeEnum.Custom1, dir)).Count);
+            App.Settings.groupFrom = 30;
+            App.Settings.enableGroup = false;
+            Assert.Equal(34, Open(RootItem(form, MenuTypeEnum.Custom1, dir)).Count);
+            form.Close();
+        }
+
+        [Fact]
+        public void EmptyFolderAndEmptyMostUsedShowEmpty()
+        {
+            Form1 form = App.Start();
+            Assert.Equal(new[] { "open all", MainMenu.emptyText }, Open(RootItem(form, MenuTypeEnum.Custom1, Folder())));
+            App.Call(typeof(SubMenu), "MostUsedMenu_DropDownOpening", SubMenu.mostUsedMenu, EventArgs.Empty);
+            Assert.Equal(new[] { MainMenu.emptyText }, SubMenu.mostUsedMenu.DropDownItems.Cast<ToolStripItem>().Select(x => x.Text));
+            form.Close();
+        }
+    }
+}
