@@ -1,10 +1,62 @@
+using System;
+using System.Net.NetworkInformation;
 using System.Windows.Forms;
 
 namespace startevery
 {
+    /// <summary>
+    /// System → Network Info: this machine's network interfaces, each with its addresses.
+    /// </summary>
     static class ClassNetworkInfo
     {
-        public static void initNetworkInfoMenu(ToolStripMenuItem menu) { }
-        public static void networkInfoMenu_DropDownOpening(ToolStripMenuItem menu) { }
+        /// <summary>
+        /// Empties the menu down to a placeholder child, so it shows as a submenu and is filled
+        /// afresh when it opens.
+        /// </summary>
+        public static void initNetworkInfoMenu(ToolStripMenuItem menu)
+        {
+            menu.DropDownItems.Clear();
+            menu.DropDownItems.Add("Cica");
+        }
+
+        /// <summary>
+        /// One item per interface, green when it is up, red otherwise; under it the MAC and IP
+        /// addresses. A click on an address copies it.
+        /// </summary>
+        public static void networkInfoMenu_DropDownOpening(ToolStripMenuItem menu)
+        {
+            menu.DropDownItems.Clear();
+            foreach (NetworkInterface ni in NetworkInterface.GetAllNetworkInterfaces())
+            {
+                ToolStripMenuItem niItem = new ToolStripMenuItem(ni.Name + " [" + ni.NetworkInterfaceType.ToString() + "]");
+                niItem.ForeColor = Form1.menuFontColor;
+                niItem.Image = ni.OperationalStatus == OperationalStatus.Up ? Properties.Resources.greensignal : Properties.Resources.redsignal;
+                niItem.DropDown.Font = menu.DropDown.Font;
+                niItem.DropDownItemClicked += new ToolStripItemClickedEventHandler(addressItem_Clicked);
+
+                string mac = ni.GetPhysicalAddress().ToString();
+                if (mac != "")
+                    niItem.DropDownItems.Add(mac).ForeColor = Form1.menuFontColor;
+                foreach (UnicastIPAddressInformation address in ni.GetIPProperties().UnicastAddresses)
+                    niItem.DropDownItems.Add(address.Address.ToString()).ForeColor = Form1.menuFontColor;
+
+                menu.DropDownItems.Add(niItem);
+            }
+
+            if (menu.DropDownItems.Count == 0)
+                SubMenu.addEmptyMenu(menu);
+        }
+
+        private static void addressItem_Clicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+            try
+            {
+                Clipboard.SetText(e.ClickedItem.Text);
+            }
+            catch (Exception ex)
+            {
+                FormMessage.ExceptionTextOut(ex);
+            }
+        }
     }
 }
