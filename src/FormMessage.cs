@@ -31,9 +31,10 @@ public class FormMessage : Form
         btnOk.Visible = !question;
         // No is the default answer of a question, so Enter or Esc pressed straight away never
         // confirms.
-        AcceptButton = question ? btnNo : btnOk;
-        CancelButton = AcceptButton as Button;
-        ActiveControl = AcceptButton as Button;
+        Button safe = question ? btnNo : btnOk;
+        AcceptButton = safe;
+        CancelButton = safe;
+        ActiveControl = safe;
     }
 
     /// <summary>

@@ -1,0 +1,176 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net.NetworkInformation;
+using System.Windows.Forms;
+using Xunit;
+
+namespace startevery.Tests
+{
+    public class HelperTests
+    {
+        /// <summary>Answers the next FormMessage that opens with a click on the button, or closes it.</summary>
+        static void Answer(string button)
+        {
+            Timer answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                FormMessage fm = Application.OpenForms.OfType<FormMessage>().FirstOrDefault();
+                if (fm == null) return;
+                answer.Stop();
+                if (button == null) fm.Close();
+                else App.Get<Button>(fm, button).PerformClick();
+            };
+            answer.Start();
+        }
+
+        [Fact]
+        public void AnErrorShowsItsTextAndTheProgramGoesOn()
+        {
+            Form1 form = App.Start();
+            // System -> Windows Explorer: no explorer here, so Process.Start throws.
+            App.Click(form, "systemMenu_DropDownItemClicked", App.Get<ToolStripMenuItem>(form, "thisPCMenu"));
+            App.Pump();
+            FormMessage fm = Application.OpenForms.OfType<FormMessage>().Single();
+            Assert.True(fm.Visible);
+            Assert.Contains("Win32Exception", App.Get<TextBox>(fm, "tbText").Text);
+            Assert.True(App.Get<Button>(fm, "btnOk").Visible);
+            App.Call(fm, "btnOk_Click", null, EventArgs.Empty);
+            Assert.Empty(Application.OpenForms.OfType<FormMessage>());
+            Assert.True(form.Visible);
+        }
+
+        [Fact]
+        public void AreYouSureOnlyYesConfirms()
+        {
+            App.Start();
+            Answer("btnNo");
+            Assert.False(FormSettings.areYouSure("Shut Down"));
+            Answer(null);
+            Assert.False(FormSettings.areYouSure("Shut Down"));
+            Answer("btnYes");
+            Assert.True(FormSettings.areYouSure("Shut Down"));
+            Assert.True(Form1.staticContextMenuStrip1.Enabled);
+        }
+
+        [Fact]
+        public void TermsDialogOpensDarkOrLightAndItsThemeMenuSwitches()
+        {
+            App.Fresh();
+            App.Settings.darkTheme = true;
+            FormAccept terms = new FormAccept();
+            terms.Show();
+            App.Pump();
+            RichTextBox text = App.Get<RichTextBox>(terms, "richTextBox1");
+            Assert.True(text.BackColor.GetBrightness() < 0.3 && text.ForeColor.GetBrightness() > 0.7, "dark");
+            App.Call(terms, "themeMenu_Click", null, EventArgs.Empty);
+            Assert.False(App.Settings.darkTheme);
+            Assert.True(text.BackColor.GetBrightness() > 0.7 && text.ForeColor.GetBrightness() < 0.3, "light");
+            terms.Close();
+        }
+
+        [Fact]
+        public void SettingsListViewDrawsItsOwnHeadersOnlyInTheDarkTheme()
+        {
+            App.Start();
+            App.Settings.darkTheme = true;
+            FormSettings settings = new FormSettings();
+            settings.Show();
+            App.Pump();
+            ListView list = App.Get<ListView>(settings, "listView1");
+            Assert.True(list.OwnerDraw);
+            Assert.Equal(settings.BackColor, list.Items.Cast<ListViewItem>().First(i => !i.Checked).BackColor);
+            App.Settings.darkTheme = false;
+            Theme.addRemoveListviewEvents(list);
+            Assert.False(list.OwnerDraw);
+            settings.Close();
+        }
+
+        [Fact]
+        public void NetworkInfoListsThisMachinesInterfacesAndAddresses()
+        {
+            Form1 form = App.Start();
+            ToolStripMenuItem menu = App.Get<ToolStripMenuItem>(form, "networkInformationMenu");
+            App.Call(form, "systemMenu_DropDownOpened", null, EventArgs.Empty);
+            Assert.Single(menu.DropDownItems);
+            App.Call(form, "networkInformationMenu_DropDownOpening", menu, EventArgs.Empty);
+            NetworkInterface[] nics = NetworkInterface.GetAllNetworkInterfaces();
+            Assert.Equal(nics.Length, menu.DropDownItems.Count);
+            NetworkInterface nic = nics.First(n => n.GetIPProperties().UnicastAddresses.Count > 0);
+            ToolStripMenuItem item = menu.DropDownItems.Cast<ToolStripMenuItem>().First(i => i.Text.StartsWith(nic.Name + " "));
+            Assert.Contains(nic.GetIPProperties().UnicastAddresses[0].Address.ToString(), item.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+        }
+
+        [Fact]
+        public void AutostartTickedInSettingsReadsBackTickedThenUnticked()
+        {
+            App.Start();
+            foreach (bool tick in new[] { true, false })
+            {
+                FormSettings settings = new FormSettings();
+                settings.Show();
+                App.Get<CheckBox>(settings, "cbAutostart").Checked = tick;
+                App.Call(settings, "tabSave_Enter", null, EventArgs.Empty);
+                settings.Close();
+                FormSettings reopened = new FormSettings();
+                reopened.Show();
+                Assert.Equal(tick, App.Get<CheckBox>(reopened, "cbAutostart").Checked);
+                reopened.Close();
+            }
+        }
+
+        [Fact]
+        public void IconsAreCachedByExtensionAndShortcutPathAndSettingsClearsThem()
+        {
+            App.Start();
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(dir);
+            foreach (string name in new[] { "a.txt", "b.txt", "c.lnk" }) File.WriteAllText(Path.Combine(dir, name), "");
+            GetIcon.extDict.Clear();
+            GetIcon.lnkDict.Clear();
+
+            Assert.Equal(Form1.menuImageSize, GetIcon.getImage(dir).Width);
+            Assert.Same(GetIcon.getImage(Path.Combine(dir, "a.txt")), GetIcon.getImage(Path.Combine(dir, "b.txt")));
+            Assert.Equal(Form1.menuImageSize, GetIcon.getImage(Path.Combine(dir, "c.lnk")).Height);
+            Assert.Equal(new[] { ".txt" }, GetIcon.extDict.Keys);
+            Assert.Equal(new[] { Path.Combine(dir, "c.lnk") }, GetIcon.lnkDict.Keys);
+
+            FormSettings settings = new FormSettings();
+            settings.Show();
+            App.Call(settings, "llClear_Click", null, EventArgs.Empty);
+            Assert.Empty(GetIcon.extDict);
+            Assert.Empty(GetIcon.lnkDict);
+            settings.Close();
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void ImagesRecolourKeepingAlphaAndDrawCirclesAndSelectionBacks()
+        {
+            Bitmap icon = new Bitmap(4, 4);
+            icon.SetPixel(1, 1, Color.FromArgb(128, Color.Blue));
+            Bitmap red = (Bitmap)ClassMyImages.ChangeToColor(icon, Color.Red);
+            Assert.Equal(Color.FromArgb(128, Color.Red).ToArgb(), red.GetPixel(1, 1).ToArgb());
+            Assert.Equal(0, red.GetPixel(0, 0).A);
+            Assert.Equal(Color.FromArgb(128, Color.Blue).ToArgb(), icon.GetPixel(1, 1).ToArgb());
+
+            Bitmap circle = (Bitmap)ClassMyImages.getCircle32(Color.Red);
+            Assert.Equal(Form1.menuImageSize, circle.Width);
+            Assert.Equal(Color.Red.ToArgb(), circle.GetPixel(circle.Width / 2, circle.Height / 2).ToArgb());
+            Assert.Equal(0, circle.GetPixel(0, 0).A);
+
+            ToolStripMenuItem item = new ToolStripMenuItem { AutoSize = false, Size = new Size(120, 22) };
+            Bitmap back = (Bitmap)ClassMyImages.menuBackImage(item, Color.Red);
+            Assert.Equal(item.Size, back.Size);
+            Assert.Equal(255, back.GetPixel(60, 1).A);
+        }
+
+        [Fact]
+        public void GreyLevelIsClampedAndKeepsAlpha()
+        {
+            Assert.Equal(Color.FromArgb(100, 255, 255, 30).ToArgb(), Theme.addGreyLevel(Color.FromArgb(100, 250, 240, 10), 20).ToArgb());
+            Assert.Equal(Color.FromArgb(0, 0, 10).ToArgb(), Theme.addGreyLevel(Color.FromArgb(10, 15, 30), -20).ToArgb());
+        }
+    }
+}
