@@ -1,4 +1,3 @@
-using System;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
 
@@ -21,7 +20,7 @@ namespace startevery
 
         /// <summary>
         /// One item per interface, green when it is up, red otherwise; under it the MAC and IP
-        /// addresses. A click on an address copies it.
+        /// addresses.
         /// </summary>
         public static void networkInfoMenu_DropDownOpening(ToolStripMenuItem menu)
         {
@@ -32,7 +31,6 @@ namespace startevery
                 niItem.ForeColor = Form1.menuFontColor;
                 niItem.Image = ni.OperationalStatus == OperationalStatus.Up ? Properties.Resources.greensignal : Properties.Resources.redsignal;
                 niItem.DropDown.Font = menu.DropDown.Font;
-                niItem.DropDownItemClicked += new ToolStripItemClickedEventHandler(addressItem_Clicked);
 
                 string mac = ni.GetPhysicalAddress().ToString();
                 if (mac != "")
@@ -45,18 +43,6 @@ namespace startevery
 
             if (menu.DropDownItems.Count == 0)
                 SubMenu.addEmptyMenu(menu);
-        }
-
-        private static void addressItem_Clicked(object sender, ToolStripItemClickedEventArgs e)
-        {
-            try
-            {
-                Clipboard.SetText(e.ClickedItem.Text);
-            }
-            catch (Exception ex)
-            {
-                FormMessage.ExceptionTextOut(ex);
-            }
         }
     }
 }
