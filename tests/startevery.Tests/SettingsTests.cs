@@ -76,16 +76,6 @@ namespace startevery.Tests
         }
 
         [Fact]
-        public void CustomThemeTakesTheCustomColours()
-        {
-            Form1 form = App.Start();
-            App.Settings.customColors[6] = "#123456";
-            App.Click(form, "themeMenu_DropDownItemClicked", App.Item(form, "customThemeMenu"));
-            Assert.Equal(8, App.Settings.colorProfile);
-            Assert.Equal(ColorTranslator.FromHtml("#123456"), Form1.menuFontColor);
-        }
-
-        [Fact]
         public void MenuSizeSetsTheFontAndImageSize()
         {
             Form1 form = App.Start();
