@@ -25,7 +25,16 @@ namespace startevery
         /// </summary>
         static Dictionary<string, string>[] langDicts = null;
 
-        public static Dictionary<string, string> customDict { get { return langDicts[langDicts.Length - 1]; } }
+        static Dictionary<string, string>[] languages
+        {
+            get
+            {
+                if (langDicts == null) languageChangedInit();
+                return langDicts;
+            }
+        }
+
+        public static Dictionary<string, string> customDict { get { return languages[languages.Length - 1]; } }
 
         public static readonly Dictionary<string, string> englishDict = new Dictionary<string, string>
         {
@@ -101,9 +110,8 @@ namespace startevery
         /// </summary>
         public static string getTextFromDict(string key)
         {
-            if (langDicts == null) languageChangedInit();
             string text;
-            if (langDicts[savedSettings.currentLanguage].TryGetValue(key, out text)) return text;
+            if (languages[savedSettings.currentLanguage].TryGetValue(key, out text)) return text;
             if (englishDict.TryGetValue(key, out text)) return text;
             return "Text missing";
         }
@@ -141,7 +149,6 @@ namespace startevery
 
         public static void saveCustomFile()
         {
-            if (langDicts == null) languageChangedInit();
             Directory.CreateDirectory(Path.GetDirectoryName(customFile));
             File.WriteAllLines(customFile, customDict.Select(x => x.Key + "=" + x.Value));
         }
@@ -183,9 +190,8 @@ namespace startevery
         /// </summary>
         public static void buildTranslatorsMenu(ToolStripMenuItem menu)
         {
-            if (langDicts == null) languageChangedInit();
             menu.DropDownItems.Clear();
-            foreach (Dictionary<string, string> dict in langDicts.Where(x => x.ContainsKey("Translator")))
+            foreach (Dictionary<string, string> dict in languages.Where(x => x.ContainsKey("Translator")))
             {
                 string link;
                 dict.TryGetValue("TranslatorLink", out link);

@@ -391,7 +391,7 @@ namespace startevery
             try
             {
                 recentMenu.DropDownItems.Clear();
-                foreach (string path in Directory.GetFiles(recentFolder).Where(x => (File.GetAttributes(x) & Form1.attrMask) == 0).OrderByDescending(x => File.GetLastWriteTime(x)).Take(savedSettings.maxFileItems))
+                foreach (string path in shownPaths(Directory.GetFiles(recentFolder), null).OrderByDescending(x => File.GetLastWriteTime(x)).Take(savedSettings.maxFileItems))
                 {
                     recentMenu.DropDownItems.Add(newFileItem(path, cutFileName(Path.GetFileName(path))));
                 }
