@@ -126,6 +126,26 @@ namespace startevery.Tests
             return log;
         }
 
+        /// <summary>
+        /// Lets the program start each address as a program: Mono's Process.Start looks for a
+        /// name in the current folder first, so a new current folder gets, at each address, a
+        /// script that records the address in the stand-ins' log. Returns that log, emptied.
+        /// </summary>
+        public static string Startable(params string[] addresses)
+        {
+            string log = StubsLog();
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            foreach (string address in addresses)
+            {
+                string file = dir + "/" + address;
+                Directory.CreateDirectory(Path.GetDirectoryName(file));
+                File.WriteAllText(file, "#!/bin/sh\necho '" + address + "' >> \"$STUBS_LOG\"\n");
+                System.Diagnostics.Process.Start("chmod", "+x '" + file + "'").WaitForExit();
+            }
+            Environment.CurrentDirectory = dir;
+            return log;
+        }
+
         /// <summary>The lines of the stubs log, once it holds count lines (or after two seconds).</summary>
         public static string[] Lines(string log, int count)
         {
@@ -145,10 +165,10 @@ namespace startevery.Tests
             return Menu(form);
         }
 
-        /// <summary>Clicks an item of a drop-down the way the menu does.</summary>
+        /// <summary>Clicks an item of a drop-down the way the menu does: the sender is the item that owns the drop-down.</summary>
         public static void Click(object form, string handler, ToolStripItem item)
         {
-            Call(form, handler, item.Owner, new ToolStripItemClickedEventArgs(item));
+            Call(form, handler, (object)item.OwnerItem ?? item.Owner, new ToolStripItemClickedEventArgs(item));
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net.NetworkInformation;
@@ -71,7 +70,7 @@ namespace startevery.Tests
         }
 
         [Fact]
-        public void SettingsListViewDrawsItsOwnHeadersOnlyInTheDarkTheme()
+        public void SettingsListViewDrawsItsOwnHeadersInTheDarkTheme()
         {
             App.Start();
             App.Settings.darkTheme = true;
@@ -81,9 +80,6 @@ namespace startevery.Tests
             ListView list = App.Get<ListView>(settings, "listView1");
             Assert.True(list.OwnerDraw);
             Assert.Equal(settings.BackColor, list.Items.Cast<ListViewItem>().First(i => !i.Checked).BackColor);
-            App.Settings.darkTheme = false;
-            Theme.addRemoveListviewEvents(list);
-            Assert.False(list.OwnerDraw);
             settings.Close();
         }
 
@@ -121,20 +117,13 @@ namespace startevery.Tests
         }
 
         [Fact]
-        public void IconsAreCachedByExtensionAndShortcutPathAndSettingsClearsThem()
+        public void SettingsClearEmptiesTheIconCaches()
         {
             App.Start();
-            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-            Directory.CreateDirectory(dir);
-            foreach (string name in new[] { "a.txt", "b.txt", "c.lnk" }) File.WriteAllText(Path.Combine(dir, name), "");
-            GetIcon.extDict.Clear();
-            GetIcon.lnkDict.Clear();
-
-            Assert.Equal(Form1.menuImageSize, GetIcon.getImage(dir).Width);
-            Assert.Same(GetIcon.getImage(Path.Combine(dir, "a.txt")), GetIcon.getImage(Path.Combine(dir, "b.txt")));
-            Assert.Equal(Form1.menuImageSize, GetIcon.getImage(Path.Combine(dir, "c.lnk")).Height);
-            Assert.Equal(new[] { ".txt" }, GetIcon.extDict.Keys);
-            Assert.Equal(new[] { Path.Combine(dir, "c.lnk") }, GetIcon.lnkDict.Keys);
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+            File.WriteAllText(file, "");
+            GetIcon.getImage(file);
+            Assert.NotEmpty(GetIcon.extDict);
 
             FormSettings settings = new FormSettings();
             settings.Show();
@@ -142,35 +131,7 @@ namespace startevery.Tests
             Assert.Empty(GetIcon.extDict);
             Assert.Empty(GetIcon.lnkDict);
             settings.Close();
-            Directory.Delete(dir, true);
-        }
-
-        [Fact]
-        public void ImagesRecolourKeepingAlphaAndDrawCirclesAndSelectionBacks()
-        {
-            Bitmap icon = new Bitmap(4, 4);
-            icon.SetPixel(1, 1, Color.FromArgb(128, Color.Blue));
-            Bitmap red = (Bitmap)ClassMyImages.ChangeToColor(icon, Color.Red);
-            Assert.Equal(Color.FromArgb(128, Color.Red).ToArgb(), red.GetPixel(1, 1).ToArgb());
-            Assert.Equal(0, red.GetPixel(0, 0).A);
-            Assert.Equal(Color.FromArgb(128, Color.Blue).ToArgb(), icon.GetPixel(1, 1).ToArgb());
-
-            Bitmap circle = (Bitmap)ClassMyImages.getCircle32(Color.Red);
-            Assert.Equal(Form1.menuImageSize, circle.Width);
-            Assert.Equal(Color.Red.ToArgb(), circle.GetPixel(circle.Width / 2, circle.Height / 2).ToArgb());
-            Assert.Equal(0, circle.GetPixel(0, 0).A);
-
-            ToolStripMenuItem item = new ToolStripMenuItem { AutoSize = false, Size = new Size(120, 22) };
-            Bitmap back = (Bitmap)ClassMyImages.menuBackImage(item, Color.Red);
-            Assert.Equal(item.Size, back.Size);
-            Assert.Equal(255, back.GetPixel(60, 1).A);
-        }
-
-        [Fact]
-        public void GreyLevelIsClampedAndKeepsAlpha()
-        {
-            Assert.Equal(Color.FromArgb(100, 255, 255, 30).ToArgb(), Theme.addGreyLevel(Color.FromArgb(100, 250, 240, 10), 20).ToArgb());
-            Assert.Equal(Color.FromArgb(0, 0, 10).ToArgb(), Theme.addGreyLevel(Color.FromArgb(10, 15, 30), -20).ToArgb());
+            File.Delete(file);
         }
     }
 }

@@ -57,15 +57,21 @@ namespace startevery.Tests
         }
 
         [Fact]
-        public void TranslatorsMenuListsEachTranslatorWithALink()
+        public void TranslatorsMenuListsTheTranslatorOfALanguageAndOpensItsLink()
         {
             Form1 form = App.Start();
+            Directory.CreateDirectory(Path.GetDirectoryName(LangClass.customFile));
+            File.WriteAllLines(LangClass.customFile, new[] { "Translator=My team", "TranslatorLink=https://www.team.example/my" });
+            App.Click(form, "languagesMenu_DropDownItemClicked", App.Get<ToolStripMenuItem>(form, "customMenu"));
             ToolStripMenuItem translators = App.Get<ToolStripMenuItem>(form, "translatorsMenu");
             App.Call(form, "translatorsMenu_DropDownOpening", translators, EventArgs.Empty);
-            Assert.Equal(21, translators.DropDownItems.Count);
-            ToolStripItem hungarian = translators.DropDownItems.Cast<ToolStripItem>().First(x => x.Text == "Hungarian translation team");
-            Assert.Equal("https://www.tools-site.example/translators/hu", hungarian.Tag);
-            Assert.All(translators.DropDownItems.Cast<ToolStripItem>(), x => Assert.StartsWith("https://", (string)x.Tag));
+            ToolStripItem mine = translators.DropDownItems[translators.DropDownItems.Count - 1];
+            Assert.Equal("My team", mine.Text);
+
+            string log = App.Startable("https://www.team.example/my");
+            App.Click(form, "translatorsMenu_DropDownItemClicked", mine);
+            Assert.Equal(new[] { "https://www.team.example/my" }, App.Lines(log, 1));
+            File.Delete(LangClass.customFile);
             form.Close();
         }
 

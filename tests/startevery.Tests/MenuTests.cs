@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -45,13 +46,28 @@ namespace startevery.Tests
         }
 
         [Fact]
-        public void CommandPromptAndTaskManagerStartTheirPrograms()
+        public void CommandPromptStartsItsProgram()
         {
             Form1 form = App.Start();
             string log = App.StubsLog();
             App.Click(form, "systemMenu_DropDownItemClicked", App.Item(form, "commandPromtMenu"));
-            App.Click(form, "systemMenu_DropDownItemClicked", App.Item(form, "taskManagerMenu"));
-            Assert.Equal(new[] { "cmd", "taskmgr" }, App.Lines(log, 2).OrderBy(l => l));
+            Assert.Equal(new[] { "cmd" }, App.Lines(log, 1));
+        }
+
+        [Fact]
+        public void ControlPanelAndAdministrativeToolsStartTheirItemsAndOpenAllItems()
+        {
+            Form1 form = App.Start();
+            ToolStripMenuItem controlPanel = App.Item(form, "controlPanelMenu"), adminTools = App.Item(form, "adminToolsMenu");
+            string log = App.Startable("appwiz.cpl", "compmgmt.msc");
+            foreach (ToolStripItem item in new[] { controlPanel.DropDownItems[0], controlPanel.DropDownItems[1], adminTools.DropDownItems[1] })
+                App.Click(form, "systemSubMenu_DropDownItemClicked", item);
+            Assert.Equal(new[] { "appwiz.cpl", "compmgmt.msc", "control" }, App.Lines(log, 3).OrderBy(l => l));
+            // Mono has no Administrative Tools folder, so its Open All Items shows the error.
+            var error = App.Answer<FormMessage>(DialogResult.OK);
+            App.Click(form, "systemSubMenu_DropDownItemClicked", adminTools.DropDownItems[0]);
+            App.Pump();
+            Assert.Single(error);
         }
 
         [Fact]
@@ -66,39 +82,55 @@ namespace startevery.Tests
         }
 
         [Fact]
-        public void WindowsSettingsShowUnderSystemAndWindowsAppsInTheRootMenu()
+        public void WindowsSettingsAndWindowsAppsItemsStartTheirOwnAddresses()
         {
             Form1 form = App.Start();
-            ToolStripMenuItem settings = App.Item(form, "windows10SettingsMenu");
             Assert.Equal(OsEnum.Win10, Form1.os);
-            Assert.True(settings.Available);
-            MainMenu.MenuItem_DropDownOpened(settings, EventArgs.Empty);
-            Assert.All(settings.DropDownItems.Cast<ToolStripItem>(), item => Assert.NotNull(item.Image));
-
+            ToolStripItem[] settings = App.Item(form, "windows10SettingsMenu").DropDownItems.Cast<ToolStripItem>().ToArray();
+            Assert.Equal(new[] { "accounts", "apps", "devices", "ease", "gaming", "network", "personalization", "privacy", "system", "time", "update" }, settings.Select(i => i.Tag));
+            Assert.All(settings, item => Assert.NotNull(Form1.systemItemsImageDict[(string)item.Tag]));
             ToolStripMenuItem apps = App.Open(form).Items.OfType<ToolStripMenuItem>().Single(i => MainMenuEnum.WindowsApps.Equals(i.Tag));
-            Assert.Equal(Form1.win10MenuItemData.Count, apps.DropDownItems.Count);
             App.Menu(form).Close();
+
+            string[] addresses = { "ms-settings:yourinfo", "ms-settings:appsfeatures", "ms-settings:bluetooth", "ms-settings:easeofaccess-display",
+                "ms-settings:gaming-gamebar", "ms-settings:network", "ms-settings:personalization", "ms-settings:privacy-general", "ms-settings:display",
+                "ms-settings:dateandtime", "ms-settings:windowsupdate",
+                // Windows Apps, in the order of their texts
+                "ms-clock:", "calculator:", "outlookcal:", "microsoft.windows.camera:", "mailto:", "bingmaps:", "ms-windows-store:",
+                "mswindowsvideo:", "mspaint", "ms-photos:", "skype:", "bingweather:" };
+            string log = App.Startable(addresses);
+            List<string> asked = new List<string>();
+            foreach (ToolStripItem item in settings)
+            {
+                App.Click(form, "windows10SettingsMenu_DropDownItemClicked", item);
+                asked.Add(App.Lines(log, asked.Count + 1).LastOrDefault());
+            }
+            foreach (ToolStripItem item in apps.DropDownItems)
+            {
+                App.Click(typeof(MainMenu), "MenuItem_DropDownItemClicked", item);
+                asked.Add(App.Lines(log, asked.Count + 1).LastOrDefault());
+            }
+            Assert.Equal(addresses, asked);
         }
 
         [Fact]
-        public void ToolNotFoundBesideTheProgramOpensItsPageAndShowsTheError()
+        public void ToolNotFoundBesideTheProgramOpensItsPage()
         {
             // The marking on opening reads Assembly.GetEntryAssembly(), which the test host has not.
             Form1 form = App.Start();
-            var answered = App.Answer<FormMessage>(DialogResult.OK);
-            App.Click(form, "toolsMenu_DropDownItemClicked", App.Item(form, "toolsMenu").DropDownItems[0]);
-            App.Pump();
-            Assert.Single(answered);
+            string log = App.Startable("https://www.tools-site.example/index.php/url-blocker");
+            App.Click(form, "toolsMenu_DropDownItemClicked", App.Item(form, "toolsMenu").DropDownItems[1]);
+            Assert.Equal(new[] { "https://www.tools-site.example/index.php/url-blocker" }, App.Lines(log, 1));
         }
 
         [Fact]
-        public void AboutShowsTheErrorOfTheUnopenedPage()
+        public void AboutItemsOpenTheirPages()
         {
             Form1 form = App.Start();
-            var answered = App.Answer<FormMessage>(DialogResult.OK);
-            App.Click(form, "aboutMenu_DropDownItemClicked", App.Item(form, "homeMenu"));
-            App.Pump();
-            Assert.Single(answered);
+            string log = App.Startable("https://www.tools-site.example/index.php/contact", "https://www.tools-site.example/index.php/start-everywhere");
+            App.Click(form, "aboutMenu_DropDownItemClicked", App.Item(form, "donationMenu"));
+            App.Click(form, "aboutMenu_DropDownItemClicked", App.Item(form, "versionMenu"));
+            Assert.Equal(new[] { "https://www.tools-site.example/index.php/contact", "https://www.tools-site.example/index.php/start-everywhere" }, App.Lines(log, 2).OrderBy(l => l));
         }
 
         [Fact]
@@ -123,20 +155,34 @@ namespace startevery.Tests
         }
 
         [Fact]
-        public void DefaultStartMenuTogglesAndEnableDisableAll()
+        public void DefaultStartMenuTogglesAreSavedAndShownOnWhereTheirHookStarted()
         {
             Form1 form = App.Start();
+            ToolStripMenuItem[] toggles = new[] { "leftWindowsKeyMenu", "rightWindowsKeyMenu", "startButtonClickMenu", "defaultStartMenu" }.Select(n => App.Item(form, n)).ToArray();
+            string Shown()
+            {
+                App.Call(form, "othersMenu_DropDownOpening", null, EventArgs.Empty);
+                Image enable = App.Get<Image>(form, "enableImage");
+                return string.Concat(toggles.Select(i => i.Image == enable ? "1" : "0")) + (App.Item(form, "enableAllMenu").Available ? " all" : "");
+            }
+            // No hook starts on this host, so the toggles show as off.
+            Assert.Equal("0000", Shown());
+
+            // As where both hooks started:
+            foreach (string hook in new[] { "startedKeyHook", "startedMouseHook" })
+                typeof(Form1).GetField(hook, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, true);
             App.Call(form, "leftWindowsKeyMenu_Click", null, EventArgs.Empty);
-            App.Call(form, "rightWindowsKeyMenu_Click", null, EventArgs.Empty);
             App.Call(form, "startButtonClickMenu_Click", null, EventArgs.Empty);
-            Assert.False(App.Settings.leftWinKey || App.Settings.rightWinKey || App.Settings.startMouseClick);
+            App.Settings.Reload();
+            Assert.Equal(new[] { false, true, false }, new[] { App.Settings.leftWinKey, App.Settings.rightWinKey, App.Settings.startMouseClick });
+            Assert.Equal("0101 all", Shown());
+
             App.Call(form, "enableAllMenu_Click", null, EventArgs.Empty);
-            Assert.True(App.Settings.leftWinKey && App.Settings.rightWinKey && App.Settings.startMouseClick);
+            App.Settings.Reload();
+            Assert.Equal("1111 all", Shown());
             App.Call(form, "disableAllMenu_Click", null, EventArgs.Empty);
-            Assert.False(App.Settings.leftWinKey || App.Settings.rightWinKey || App.Settings.startMouseClick);
-            // No hook starts on this host, so the Others menu shows the toggles as off.
-            App.Call(form, "othersMenu_DropDownOpening", null, EventArgs.Empty);
-            Assert.Same(App.Get<Image>(form, "disableImage"), App.Item(form, "defaultStartMenu").Image);
+            App.Settings.Reload();
+            Assert.Equal("0000 all", Shown());
         }
     }
 }

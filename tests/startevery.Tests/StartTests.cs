@@ -31,10 +31,11 @@ namespace startevery.Tests
         public void DecliningTheTermsEndsTheProgram()
         {
             App.Fresh(accepted: false);
-            App.When(f => f is FormAccept, f => App.Call(f, "btnDecline_Click", null, EventArgs.Empty));
+            var shown = App.When(f => f is FormAccept, f => App.Call(f, "btnDecline_Click", null, EventArgs.Empty));
             Form1 form = new Form1();
             form.Show();
             App.Pump();
+            Assert.Single(shown);
             Assert.False(App.Settings.accept);
             Assert.True(form.IsDisposed || !form.Visible);
         }

@@ -113,14 +113,16 @@ namespace startevery.Tests
         }
 
         [Fact]
-        public void TextFileShowsItsTextThenTheEnabledFileInfoActions()
+        public void TextAndImageFilesShowTheirPreviewThenTheEnabledFileInfoActions()
         {
             Form1 form = App.Start();
             App.Settings.filePreviewSize = 2;
             App.Settings.enableVirusTotal = false;
-            ToolStripMenuItem custom = RootItem(form, MenuTypeEnum.Custom1, Folder("note.txt"));
+            string dir = Folder("note.txt");
+            new Bitmap(40, 20).Save(Path.Combine(dir, "pic.png"));
+            ToolStripMenuItem custom = RootItem(form, MenuTypeEnum.Custom1, dir);
             Open(custom);
-            ToolStripMenuItem note = Item(custom, "note.txt");
+            ToolStripMenuItem note = Item(custom, "note.txt"), pic = Item(custom, "pic.png");
 
             App.Call(typeof(SubMenu), "FileItem_DropDownOpening", note, EventArgs.Empty);
             ToolStripControlHost preview = Assert.IsType<ToolStripControlHost>(note.DropDownItems[0]);
@@ -128,26 +130,36 @@ namespace startevery.Tests
             Assert.Equal(new Size(300, 300), preview.Control.Size);
             Assert.IsType<ToolStripSeparator>(note.DropDownItems[1]);
             Assert.Equal(new[] { "Properties", "OpenFolder", "PowerShell", "Cmd" }, note.DropDownItems.Cast<ToolStripItem>().Skip(2).Select(x => x.Tag));
+
+            App.Call(typeof(SubMenu), "FileItem_DropDownOpening", pic, EventArgs.Empty);
+            PictureBox image = Assert.IsType<PictureBox>(Assert.IsType<ToolStripControlHost>(pic.DropDownItems[0]).Control);
+            Assert.Equal(new Size(40, 20), image.Image.Size);
+            Assert.Equal(new Size(300, 300), image.Size);
             form.Close();
         }
 
         [Fact]
-        public void MenuOrderSettingsOpensOneFormOnOffWhoseTogglesSaveTheSettings()
+        public void MenuOrderAndFileInfoSettingsOpenOneFormOnOffWhoseTogglesSaveTheSettings()
         {
             Form1 form = App.Start();
-            ToolStripMenuItem settingsItem = App.Get<ToolStripMenuItem>(form, "settingsMenuOrderMenu");
-            settingsItem.Tag = new Dictionary<string, string> { { "Hide - Recent", "hideRecent" }, { "Swap", "swapParts" } };
-            App.Click(form, "mainMenuOrderMenu_DropDownItemClicked", settingsItem);
-            App.Click(form, "mainMenuOrderMenu_DropDownItemClicked", settingsItem);
+            App.Call(form, "mainMenuOrderMenu_DropDownOpening", null, EventArgs.Empty);
+            App.Call(form, "moreFileInfoMenu_DropDownOpening", null, EventArgs.Empty);
+            App.Click(form, "mainMenuOrderMenu_DropDownItemClicked", App.Item(form, "settingsMenuOrderMenu"));
+            App.Click(form, "moreFileInfoMenu_DropDownItemClicked", App.Item(form, "settingsFileInfoMenu"));
             App.Pump();
             FormOnOff onOff = Assert.Single(Application.OpenForms.OfType<FormOnOff>());
-
-            CheckBox hideRecent = onOff.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<CheckBox>().First(x => x.Text == "Hide - Recent");
-            hideRecent.Checked = true;
+            Func<FormOnOff, string, CheckBox> box = (f, item) => f.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<CheckBox>().First(x => x.Text == App.Item(form, item).Text);
+            box(onOff, "hideRecentMenu").Checked = true;
+            App.Settings.Reload();
             Assert.True(App.Settings.hideRecent);
             onOff.Size = new Size(420, 320);
             onOff.Close();
             Assert.Equal(new Size(420, 320), App.Settings.formOnOffSize);
+
+            App.Click(form, "moreFileInfoMenu_DropDownItemClicked", App.Item(form, "settingsFileInfoMenu"));
+            box(Application.OpenForms.OfType<FormOnOff>().Single(), "cmdFileInfoMenu").Checked = false;
+            App.Settings.Reload();
+            Assert.False(App.Settings.enableCmd);
             form.Close();
         }
 
