@@ -55,7 +55,7 @@ namespace startevery
             systemItemsInit();
             virtScreenRect = SystemInformation.VirtualScreen;
             activeCornerPointsInit();
-            addHotkey();
+            if (savedSettings.keyCode != 0) addHotkey();
             startHooks();
             Task.Run(() => loadPuffer());
 
@@ -324,7 +324,9 @@ namespace startevery
             // A left click on the taskbar's start button opens this menu instead of the system one.
             if (nCode >= 0 && wParam == (IntPtr)WM_LBUTTONDOWN && Properties.Settings.Default.startMouseClick && startOrbRect.Contains(Cursor.Position))
             {
-                ctxMenuOut(startClickPosCorr());
+                // Posted, so the callback returns at once: Windows removes a low-level hook whose
+                // callback overruns LowLevelHooksTimeout.
+                BeginInvoke((Action)(() => ctxMenuOut(startClickPosCorr())));
                 return (IntPtr)1;
             }
             return CallNextHookEx(ptrHook, nCode, wParam, lParam);
@@ -332,7 +334,8 @@ namespace startevery
 
         /// <summary>
         /// Low-level keyboard hook: a left or right Windows key pressed and released alone opens
-        /// the menu, when its setting is on.
+        /// the menu, when its setting is on; pressed with another key it reaches Windows as that
+        /// shortcut.
         /// </summary>
         private class KeyboardHook
         {
@@ -366,15 +369,27 @@ namespace startevery
                     KBDLLHOOKSTRUCT data = (KBDLLHOOKSTRUCT)Marshal.PtrToStructure(lParam, typeof(KBDLLHOOKSTRUCT));
                     bool enabled = (data.key == Keys.LWin && Properties.Settings.Default.leftWinKey) || (data.key == Keys.RWin && Properties.Settings.Default.rightWinKey);
                     int msg = wParam.ToInt32();
+                    // The keys sent again below come back marked injected and go on untouched.
+                    if ((data.flags & LLKHF_INJECTED) != 0) return CallNextHookEx(hookId, nCode, wParam, lParam);
                     if (msg == WM_KEYDOWN || msg == WM_SYSKEYDOWN)
                     {
+                        Keys held = winKeyDown;
                         winKeyDown = enabled ? data.key : Keys.None;
                         if (enabled) return (IntPtr)1;
+                        if (held != Keys.None)
+                        {
+                            // Another key while a Windows key is held back: input sent from a hook
+                            // follows the key being hooked, so this key is held back too and both
+                            // are sent again in order. The extended-key bit is bit 0 in both flags.
+                            keybd_event((byte)held, 0, KEYEVENTF_EXTENDEDKEY, IntPtr.Zero);
+                            keybd_event((byte)data.key, (byte)data.scanCode, data.flags & KEYEVENTF_EXTENDEDKEY, IntPtr.Zero);
+                            return (IntPtr)1;
+                        }
                     }
                     else if (enabled && winKeyDown == data.key)
                     {
                         winKeyDown = Keys.None;
-                        form.ctxMenuOut(form.startClickPosCorr());
+                        form.BeginInvoke((Action)(() => form.ctxMenuOut(form.startClickPosCorr())));
                         return (IntPtr)1;
                     }
                 }
@@ -389,6 +404,8 @@ namespace startevery
         private const int WH_KEYBOARD_LL = 13;
         private const int WH_MOUSE_LL = 14;
         private const int MOD_NOREPEAT = 0x4000;
+        private const int LLKHF_INJECTED = 0x10;
+        private const int KEYEVENTF_EXTENDEDKEY = 0x0001;
 
         [DllImport("user32.dll")]
         private static extern bool SetForegroundWindow(HandleRef hWnd);
@@ -400,6 +417,8 @@ namespace startevery
         private static extern IntPtr SetWindowsHookEx(int idHook, LowLevelKeyboardProc lpfn, IntPtr hMod, uint dwThreadId);
         [DllImport("user32.dll")]
         private static extern bool UnhookWindowsHookEx(IntPtr hhk);
+        [DllImport("user32.dll")]
+        private static extern void keybd_event(byte bVk, byte bScan, int dwFlags, IntPtr dwExtraInfo);
         [DllImport("user32.dll")]
         private static extern IntPtr CallNextHookEx(IntPtr hhk, int nCode, IntPtr wParam, IntPtr lParam);
         [DllImport("user32.dll", CharSet = CharSet.Unicode)]

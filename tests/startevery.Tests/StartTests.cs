@@ -28,6 +28,18 @@ namespace startevery.Tests
         }
 
         [Fact]
+        public void LoadRegistersTheHotkeyOnlyWhenAKeyIsSet()
+        {
+            string log = App.StubsLog();
+            App.Start().Close();
+            Assert.Empty(App.Lines(log, 0));
+            App.Settings.keyCode = (int)Keys.F2;
+            new Form1().Show();
+            // MOD_NOREPEAT and the default Ctrl modifier.
+            Assert.Equal(new[] { "RegisterHotKey 16386 113" }, App.Lines(log, 1));
+        }
+
+        [Fact]
         public void DecliningTheTermsEndsTheProgram()
         {
             App.Fresh(accepted: false);
