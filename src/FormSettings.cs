@@ -845,6 +845,8 @@ namespace startevery
                 colorProfileButtons.Add(this.rbCustom);
 
                 int profileIndex = savedSettings.colorProfile;
+                // Checked as well: Mono does not check a radio button that only gets the focus.
+                colorProfileButtons[profileIndex].Checked = true;
                 colorProfileButtons[profileIndex].Select();
             }
             catch
@@ -1265,8 +1267,13 @@ namespace startevery
 
         private void tabChange_Enter(object sender, EventArgs e)
         {
+            // Mono raises Enter again within one visit (after the folder dialog, on a click into a
+            // box): the boxes are loaded once a visit, so what is typed or picked stays until Leave.
+            if (tabChange.Tag != null)
+                return;
+            tabChange.Tag = true;
             btnDirectory.Enabled = true;
-            // The tab is themed on every entry because it is added to the control after the form
+            // The tab is themed on every visit because it is added to the control after the form
             // theme was applied.
             Theme.setControl(tabChange);
             Theme.setAllControls(tabChange);
@@ -1300,6 +1307,7 @@ namespace startevery
 
         private void tabChange_Leave(object sender, EventArgs e)
         {
+            tabChange.Tag = null;
             if (!btnDirectory.Enabled)
                 return;
 

@@ -30,10 +30,35 @@ namespace startevery.Tests
         public void SettingsDialogLoadsAndItsSaveTabKeepsAChange()
         {
             Form1 form = App.Start();
+            App.Settings.colorProfile = 8;
             Assert.Equal(4, ChangeAutoHideInDialog(form, "tabSave_Enter"));
             Assert.Equal(7, App.Settings.autoHideTime);
+            Assert.Equal(8, App.Settings.colorProfile);
             Assert.Equal(7000, Form1.timerAh.Interval);
             Assert.True(App.Menu(form).Enabled);
+        }
+
+        [Fact]
+        public void ChangeTabKeepsWhatIsTypedAndPickedUntilItIsLeft()
+        {
+            Form1 form = App.Start();
+            string dir = Path.GetTempPath();
+            App.When(f => f is FormSettings, f =>
+            {
+                App.Get<TabControl>(f, "tabControl1").SelectedTab = App.Get<TabPage>(f, "tabSelectMenu");
+                App.Get<ListView>(f, "listView1").Items[12].Selected = true;
+                App.Call(f, "tabChange_Enter", null, EventArgs.Empty);
+                App.Get<TextBox>(f, "tbCurrentName").Text = "Games";
+                // Mono raises Enter again within the visit: on a click on Directory, or into a box.
+                App.Call(f, "tabChange_Enter", null, EventArgs.Empty);
+                App.Get<TextBox>(f, "tbDirectory").Text = dir;
+                App.Call(f, "tabChange_Enter", null, EventArgs.Empty);
+                App.Call(f, "tabChange_Leave", null, EventArgs.Empty);
+                App.Call(f, "tabSave_Enter", null, EventArgs.Empty);
+            });
+            App.Click(form, "settingsMenu_DropDownItemClicked", App.Item(form, "openSettingsMenu"));
+            Assert.Equal("Games", App.Settings.CustomMenuName[1]);
+            Assert.Equal(dir, App.Settings.CustomMenuPath[1]);
         }
 
         [Fact]
