@@ -502,9 +502,9 @@ namespace startevery
             while (reader.Read())
             {
                 // The try wraps one element only. Empty or non-numeric text makes Convert.ToInt32
-                // throw, and the loop skips just that element, which keeps its current value. Read
-                // itself sits outside the try, so an XML syntax error ends the import and goes to
-                // the caller's handler before Save runs.
+                // throw, and the loop skips just that element, which keeps its current value. An
+                // XML syntax error (from Read or ReadString) passes the catch, so it ends the import
+                // and goes to the caller's handler before Save runs.
                 try
                 {
                     // Scalar settings are written straight into savedSettings while reading,
@@ -653,7 +653,7 @@ namespace startevery
                         }
                     }
                 }
-                catch { }
+                catch (Exception ex) when (!(ex is XmlException)) { }
             }
             reader.Close();
             // The imported colours replace the saved ones only when the file holds exactly as many

@@ -84,11 +84,21 @@ namespace startevery.Tests
             App.Settings.Reset();
             App.AnswerFile(file);
             App.Click(form, "settingsMenu_DropDownItemClicked", App.Item(form, "importMenu"));
-            File.Delete(file);
             Assert.Equal(3, App.Settings.colorProfile);
             Assert.True(App.Settings.darkTheme);
             Assert.Equal("Games", App.Settings.CustomMenuName[2]);
             Assert.Equal(Form1.MenuColorList[3].FontColor, Form1.menuFontColor);
+
+            // A syntax error after the colour profile: nothing is saved and the error shows.
+            App.Settings.colorProfile = 1;
+            App.Settings.Save();
+            File.WriteAllText(file, File.ReadAllText(file).Replace("</menuSize>", "</menuSize"));
+            App.AnswerFile(file);
+            App.Click(form, "settingsMenu_DropDownItemClicked", App.Item(form, "importMenu"));
+            File.Delete(file);
+            App.Settings.Reload();
+            Assert.Equal(1, App.Settings.colorProfile);
+            Assert.Single(Application.OpenForms.OfType<FormMessage>());
         }
 
         [Fact]
