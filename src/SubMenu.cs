@@ -5,6 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Media;
+using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 
@@ -326,7 +327,10 @@ namespace startevery
                 switch (item.Tag.ToString())
                 {
                     case "Properties":
-                        Process.Start(new ProcessStartInfo(path) { Verb = "properties" });
+                        // The Properties sheet is a shell verb that Process.Start cannot invoke.
+                        SHELLEXECUTEINFO info = new SHELLEXECUTEINFO { fMask = SEE_MASK_INVOKEIDLIST, lpVerb = "properties", lpFile = path, nShow = SW_SHOW };
+                        info.cbSize = Marshal.SizeOf(info);
+                        ShellExecuteEx(ref info);
                         break;
                     case "VirusTotal":
                         using (FileStream stream = File.OpenRead(path))
@@ -335,13 +339,13 @@ namespace startevery
                         }
                         break;
                     case "OpenFolder":
-                        Process.Start("explorer.exe", "/select,\"" + path + "\"");
+                        Process.Start("explorer", "/select,\"" + path + "\"");
                         break;
                     case "PowerShell":
-                        Process.Start(new ProcessStartInfo("powershell.exe") { WorkingDirectory = folder });
+                        Process.Start(new ProcessStartInfo("powershell") { WorkingDirectory = folder });
                         break;
                     case "Cmd":
-                        Process.Start(new ProcessStartInfo("cmd.exe") { WorkingDirectory = folder });
+                        Process.Start(new ProcessStartInfo("cmd") { WorkingDirectory = folder });
                         break;
                 }
             }
@@ -350,6 +354,26 @@ namespace startevery
                 FormMessage.ExceptionTextOut(ex);
             }
         }
+
+        private const int SEE_MASK_INVOKEIDLIST = 0x0C;
+        private const int SW_SHOW = 5;
+
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
+        private struct SHELLEXECUTEINFO
+        {
+            public int cbSize, fMask;
+            public IntPtr hwnd;
+            public string lpVerb, lpFile, lpParameters, lpDirectory;
+            public int nShow;
+            public IntPtr hInstApp, lpIDList;
+            public string lpClass;
+            public IntPtr hkeyClass;
+            public int dwHotKey;
+            public IntPtr hIcon, hProcess;
+        }
+
+        [DllImport("shell32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool ShellExecuteEx(ref SHELLEXECUTEINFO lpExecInfo);
 
         /// <summary>
         /// mostUsedFile holds one "count|path" entry a file.

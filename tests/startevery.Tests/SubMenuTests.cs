@@ -42,6 +42,19 @@ namespace startevery.Tests
             return item.DropDownItems.Cast<ToolStripItem>().Select(x => x is ToolStripSeparator ? "-" : x.Tag as string == Form1.openAllItemsText ? "open all" : x.Text).ToList();
         }
 
+        /// <summary>Custom 1 opened on a new folder holding go.sh, a script that adds a line to marker.</summary>
+        static ToolStripMenuItem ScriptMenu(Form1 form, out string script, out string marker)
+        {
+            string dir = Folder();
+            marker = Path.Combine(dir, "ran.log");
+            script = Path.Combine(dir, "go.sh");
+            File.WriteAllText(script, "#!/bin/sh\necho ran >> '" + marker + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + script).WaitForExit();
+            ToolStripMenuItem custom = RootItem(form, MenuTypeEnum.Custom1, dir);
+            Open(custom);
+            return custom;
+        }
+
         static ToolStripMenuItem Item(ToolStripMenuItem menu, string text)
         {
             return menu.DropDownItems.OfType<ToolStripMenuItem>().First(x => x.Text == text);
@@ -68,14 +81,9 @@ namespace startevery.Tests
         public void LaunchingAFileRunsItAndCountsItInMostUsed()
         {
             Form1 form = App.Start();
-            string dir = Folder();
-            string marker = Path.Combine(dir, "ran.log");
-            string script = Path.Combine(dir, "go.sh");
-            File.WriteAllText(script, "#!/bin/sh\necho ran >> '" + marker + "'\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + script).WaitForExit();
+            string script, marker;
+            ToolStripMenuItem custom = ScriptMenu(form, out script, out marker);
             App.Settings.extendedMostUsed = true;
-            ToolStripMenuItem custom = RootItem(form, MenuTypeEnum.Custom1, dir);
-            Open(custom);
 
             Item(custom, "go.sh").PerformClick();
             Item(custom, "go.sh").PerformClick();
@@ -128,6 +136,22 @@ namespace startevery.Tests
             Assert.Equal(new Size(300, 300), preview.Control.Size);
             Assert.IsType<ToolStripSeparator>(note.DropDownItems[1]);
             Assert.Equal(new[] { "Properties", "OpenFolder", "PowerShell", "Cmd" }, note.DropDownItems.Cast<ToolStripItem>().Skip(2).Select(x => x.Tag));
+            form.Close();
+        }
+
+        [Fact]
+        public void FileInfoActionsStartCmdPowerShellAndTheFolderAndPropertiesDoesNotRunTheFile()
+        {
+            Form1 form = App.Start();
+            string script, marker;
+            ToolStripMenuItem go = Item(ScriptMenu(form, out script, out marker), "go.sh");
+            App.Call(typeof(SubMenu), "FileItem_DropDownOpening", go, EventArgs.Empty);
+            string log = App.StubsLog();
+
+            foreach (string action in new[] { "Properties", "Cmd", "PowerShell", "OpenFolder" })
+                go.DropDownItems.Cast<ToolStripItem>().First(x => x.Tag as string == action).PerformClick();
+            Assert.Equal(new[] { "cmd", "explorer /select," + script, "powershell" }, App.Lines(log, 3).OrderBy(x => x));
+            Assert.False(File.Exists(marker));
             form.Close();
         }
 
