@@ -162,9 +162,9 @@ namespace startevery
                 if (!isStartted) return;
                 menuOpened = false;
                 timerAutoHide.Stop();
-                // Submenus tagged with menuTypeStruct are emptied on a background task once the
-                // menu closes, so their items are built fresh the next time they open.
-                Task.Run(() =>
+                // Submenus tagged with menuTypeStruct are emptied on the UI thread once the menu
+                // has closed, so their items are built fresh the next time they open.
+                BeginInvoke((Action)(() =>
                 {
                     foreach (ToolStripItem mainItem in contextMenuStrip1.Items)
                     {
@@ -183,7 +183,7 @@ namespace startevery
                     SubMenu.recentMenu.DropDownItems.Add("Cica");
                     SubMenu.mostUsedMenu.DropDownItems.Clear();
                     SubMenu.mostUsedMenu.DropDownItems.Add("Cica");
-                });
+                }));
             }
             catch { }
         }

@@ -20,6 +20,17 @@ namespace startevery.Tests
         }
 
         [Fact]
+        public void ClosingTheMenuEmptiesItsListsOnTheUiThread()
+        {
+            Form1 form = App.Start();
+            int thread = 0;
+            SubMenu.mostUsedMenu.DropDown.ItemAdded += (s, e) => thread = Environment.CurrentManagedThreadId;
+            App.Open(form).Close();
+            for (int i = 0; i < 20 && thread == 0; i++) App.Pump();
+            Assert.Equal(Environment.CurrentManagedThreadId, thread);
+        }
+
+        [Fact]
         public void PointerInAnActiveCornerOpensTheMenu()
         {
             Form1 form = App.Start();
