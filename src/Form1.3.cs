@@ -364,9 +364,11 @@ namespace startevery
             try
             {
                 // The extension submenus are rebuilt on each opening by the iniTextensionTextBox
-                // calls, so they are emptied on close.
+                // calls, so they are emptied on close and their text boxes disposed.
+                ToolStripItem[] boxes = textExtensionsMenu.DropDownItems.Cast<ToolStripItem>().Concat(imageExtensionsMenu.DropDownItems.Cast<ToolStripItem>()).ToArray();
                 textExtensionsMenu.DropDownItems.Clear();
                 imageExtensionsMenu.DropDownItems.Clear();
+                foreach (ToolStripItem box in boxes) box.Dispose();
             }
             catch { }
         }

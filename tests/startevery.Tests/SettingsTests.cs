@@ -67,6 +67,29 @@ namespace startevery.Tests
         }
 
         [Fact]
+        public void TextExtensionsBoxSavesItsListAndOutlivesClosingFilePreview()
+        {
+            Form1 form = App.Start();
+            App.Open(form);
+            ToolStripMenuItem filePreview = App.Item(form, "filePreviewMenu"), textExtensions = App.Item(form, "textExtensionsMenu");
+            foreach (ToolStripMenuItem item in new[] { Form1.othersMenuOrig, filePreview, textExtensions }) item.ShowDropDown();
+            ToolStripTextBox box = Assert.IsType<ToolStripTextBox>(textExtensions.DropDownItems[0]);
+            // A fault in the message loop ends the program; here it reaches ThreadException.
+            Exception thrown = null;
+            System.Threading.ThreadExceptionEventHandler caught = (s, e) => thrown = e.Exception;
+            Application.ThreadException += caught;
+            box.Focus();
+            box.Text += " .sh";
+            filePreview.HideDropDown();
+            App.Pump();
+            Application.ThreadException -= caught;
+            Assert.Null(thrown);
+            App.Settings.Reload();
+            Assert.Contains(".sh", App.Settings.textExtensions.Cast<string>());
+            App.Menu(form).Close();
+        }
+
+        [Fact]
         public void MenuThemeSetsTheProfileAndTheFontColour()
         {
             Form1 form = App.Start();
