@@ -40,12 +40,12 @@ namespace startevery
 
         /// <summary>
         /// Cuts a caption to maxFileNameLenght with an ellipsis. A file name (file) first loses its
-        /// extension as showExtension says.
+        /// extension as showExtension says, unless nothing is left without it (".profile").
         /// </summary>
         public static string cutFileName(string name, bool file = true)
         {
             ShowExtensionEnum showExtension = (ShowExtensionEnum)savedSettings.showExtension;
-            if (file && (showExtension == ShowExtensionEnum.hideAll || (showExtension == ShowExtensionEnum.hidePrograms && programExtensions.Contains(Path.GetExtension(name).ToLower()))))
+            if (file && Path.GetFileNameWithoutExtension(name) != "" && (showExtension == ShowExtensionEnum.hideAll || (showExtension == ShowExtensionEnum.hidePrograms && programExtensions.Contains(Path.GetExtension(name).ToLower()))))
             {
                 name = Path.GetFileNameWithoutExtension(name);
             }

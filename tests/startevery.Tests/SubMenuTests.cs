@@ -179,6 +179,7 @@ namespace startevery.Tests
             App.Settings.showExtension = (int)ShowExtensionEnum.hideAll;
             Assert.Equal(new[] { "setup", "app", "site", "notes" }, names.Select(x => SubMenu.cutFileName(x)));
             Assert.Equal("Mr. Smith", SubMenu.cutFileName("Mr. Smith", false));
+            Assert.Equal(".profile", SubMenu.cutFileName(".profile"));
             App.Settings.showExtension = (int)ShowExtensionEnum.hidePrograms;
             Assert.Equal(new[] { "setup", "app", "site", "notes.txt" }, names.Select(x => SubMenu.cutFileName(x)));
             App.Settings.showExtension = (int)ShowExtensionEnum.showall;
