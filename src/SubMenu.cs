@@ -250,8 +250,9 @@ namespace startevery
                     if (view != null)
                     {
                         view.ForeColor = Form1.menuFontColor;
-                        // Mono lays a host out at its control's preferred size, which MinimumSize raises.
-                        view.MinimumSize = view.Size = new Size(150 * savedSettings.filePreviewSize, 150 * savedSettings.filePreviewSize);
+                        // Mono lays a host out at its control's preferred size, which MinimumSize raises
+                        // and MaximumSize caps.
+                        view.MaximumSize = view.MinimumSize = view.Size = new Size(150 * savedSettings.filePreviewSize, 150 * savedSettings.filePreviewSize);
                         item.DropDownItems.Add(new ToolStripControlHost(view) { AutoSize = false, Size = view.Size });
                     }
                 }

@@ -121,11 +121,14 @@ namespace startevery.Tests
             ToolStripMenuItem custom = RootItem(form, MenuTypeEnum.Custom1, Folder("note.txt"));
             Open(custom);
             ToolStripMenuItem note = Item(custom, "note.txt");
+            File.AppendAllText((string)note.Tag, new string('\n', 200));
 
             App.Call(typeof(SubMenu), "FileItem_DropDownOpening", note, EventArgs.Empty);
             ToolStripControlHost preview = Assert.IsType<ToolStripControlHost>(note.DropDownItems[0]);
-            Assert.Equal("text of note.txt", preview.Control.Text);
+            Assert.StartsWith("text of note.txt\n", preview.Control.Text);
+            note.DropDown.PerformLayout();
             Assert.Equal(new Size(300, 300), preview.Control.Size);
+            Assert.Equal(300, preview.Bounds.Height);
             Assert.IsType<ToolStripSeparator>(note.DropDownItems[1]);
             Assert.Equal(new[] { "Properties", "OpenFolder", "PowerShell", "Cmd" }, note.DropDownItems.Cast<ToolStripItem>().Skip(2).Select(x => x.Tag));
             form.Close();
