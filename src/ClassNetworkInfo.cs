@@ -27,16 +27,15 @@ namespace startevery
             menu.DropDownItems.Clear();
             foreach (NetworkInterface ni in NetworkInterface.GetAllNetworkInterfaces())
             {
-                ToolStripMenuItem niItem = new ToolStripMenuItem(ni.Name + " [" + ni.NetworkInterfaceType.ToString() + "]");
-                niItem.ForeColor = Form1.menuFontColor;
+                ToolStripMenuItem niItem = SubMenu.newItem(ni.Name + " [" + ni.NetworkInterfaceType.ToString() + "]", null);
                 niItem.Image = ni.OperationalStatus == OperationalStatus.Up ? Properties.Resources.greensignal : Properties.Resources.redsignal;
                 niItem.DropDown.Font = menu.DropDown.Font;
 
                 string mac = ni.GetPhysicalAddress().ToString();
                 if (mac != "")
-                    niItem.DropDownItems.Add(mac).ForeColor = Form1.menuFontColor;
+                    niItem.DropDownItems.Add(SubMenu.newItem(mac, null));
                 foreach (UnicastIPAddressInformation address in ni.GetIPProperties().UnicastAddresses)
-                    niItem.DropDownItems.Add(address.Address.ToString()).ForeColor = Form1.menuFontColor;
+                    niItem.DropDownItems.Add(SubMenu.newItem(address.Address.ToString(), null));
 
                 menu.DropDownItems.Add(niItem);
             }

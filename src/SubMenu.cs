@@ -153,7 +153,7 @@ namespace startevery
             menu.DropDownItems.Add(separator);
         }
 
-        static ToolStripMenuItem newItem(string text, object tag)
+        public static ToolStripMenuItem newItem(string text, object tag)
         {
             ToolStripMenuItem item = new ToolStripMenuItem(text) { Tag = tag, ForeColor = Form1.menuFontColor };
             item.MouseHover += new EventHandler(MainMenu.MenuItem_MouseHover);

@@ -77,6 +77,19 @@ namespace startevery.Tests
         }
 
         [Fact]
+        public void RestingOnANetworkInfoAddressHoldsOffTheAutoHide()
+        {
+            Form1 form = App.Start();
+            App.Open(form);
+            ToolStripMenuItem networkInfo = App.Item(form, "networkInformationMenu");
+            App.Call(form, "networkInformationMenu_DropDownOpening", networkInfo, EventArgs.Empty);
+            ToolStripItem address = ((ToolStripMenuItem)networkInfo.DropDownItems[0]).DropDownItems[0];
+            App.Call(address, "OnMouseHover", EventArgs.Empty);
+            Assert.False(Form1.timerAh.Enabled);
+            App.Menu(form).Close();
+        }
+
+        [Fact]
         public void WindowsSettingsShowUnderSystemAndWindowsAppsInTheRootMenu()
         {
             Form1 form = App.Start();
