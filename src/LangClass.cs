@@ -62,9 +62,9 @@ namespace startevery
             { "ComputerManagement", "Computer Management" }, { "DeviceManager", "Device Manager" }, { "DiskManagement", "Disk Management" },
             { "EventViewer", "Event Viewer" }, { "Services", "Services" }, { "TaskScheduler", "Task Scheduler" },
             { "PerformanceMonitor", "Performance Monitor" }, { "SystemConfiguration", "System Configuration" }, { "RegistryEditor", "Registry Editor" },
-            // Windows Apps
-            { "Calculator", "Calculator" }, { "Calendar", "Calendar" }, { "Camera", "Camera" }, { "AlarmsClock", "Alarms & Clock" },
-            { "Mail", "Mail" }, { "Maps", "Maps" }, { "MicrosoftStore", "Microsoft Store" }, { "MoviesTV", "Movies & TV" },
+            // Windows Apps (a menu text takes a lone "&" as a mnemonic marker, so "&&" shows one)
+            { "Calculator", "Calculator" }, { "Calendar", "Calendar" }, { "Camera", "Camera" }, { "AlarmsClock", "Alarms && Clock" },
+            { "Mail", "Mail" }, { "Maps", "Maps" }, { "MicrosoftStore", "Microsoft Store" }, { "MoviesTV", "Movies && TV" },
             { "Paint", "Paint" }, { "Photos", "Photos" }, { "Skype", "Skype" }, { "Weather", "Weather" },
             // Others
             { "settingsMenu", "Settings" }, { "openSettingsMenu", "Open" }, { "exportMenu", "Export" }, { "importMenu", "Import" },

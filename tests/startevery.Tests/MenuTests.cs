@@ -105,6 +105,16 @@ namespace startevery.Tests
         }
 
         [Fact]
+        public void WindowsAppsShowTheirAmpersands()
+        {
+            Form1 form = App.Start();
+            ToolStripMenuItem apps = App.Open(form).Items.OfType<ToolStripMenuItem>().Single(i => MainMenuEnum.WindowsApps.Equals(i.Tag));
+            // A lone "&" is a mnemonic marker, which the menu does not show.
+            Assert.All(apps.DropDownItems.Cast<ToolStripItem>(), x => Assert.DoesNotContain("&", x.Text.Replace("&&", "")));
+            App.Menu(form).Close();
+        }
+
+        [Fact]
         public void ToolNotFoundBesideTheProgramOpensItsPageAndShowsTheError()
         {
             // The marking on opening reads Assembly.GetEntryAssembly(), which the test host has not.
