@@ -998,6 +998,7 @@ namespace startevery
                     enableAllMenu.Visible = true;
                     disableAllMenu.Visible = true;
                 }
+                appNameMenu.Text = Application.ProductName;
                 versionMenu.Text = LangClass.getTextFromDict("Version") + ": " + Application.ProductVersion + " [" + LangClass.getTextFromDict("Freeware") + "]";
                 if (savedSettings.iconTheme == (int)IconThemeEnum.DrawIcons)
                 {

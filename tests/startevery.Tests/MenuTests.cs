@@ -126,6 +126,15 @@ namespace startevery.Tests
         }
 
         [Fact]
+        public void AboutShowsTheProgramsNameAndVersion()
+        {
+            Form1 form = App.Start();
+            App.Call(form, "othersMenu_DropDownOpening", null, EventArgs.Empty);
+            Assert.Equal("Start Everywhere", App.Item(form, "appNameMenu").Text);
+            Assert.Equal("Version: 1.0.0 [Freeware]", App.Item(form, "versionMenu").Text);
+        }
+
+        [Fact]
         public void AboutShowsTheErrorOfTheUnopenedPage()
         {
             Form1 form = App.Start();
