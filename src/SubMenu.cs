@@ -41,12 +41,12 @@ namespace startevery
 
         /// <summary>
         /// Cuts a caption to maxFileNameLenght with an ellipsis. A file name (file) first loses its
-        /// extension as showExtension says.
+        /// extension as showExtension says, unless nothing is left without it (".profile").
         /// </summary>
         public static string cutFileName(string name, bool file = true)
         {
             ShowExtensionEnum showExtension = (ShowExtensionEnum)savedSettings.showExtension;
-            if (file && (showExtension == ShowExtensionEnum.hideAll || (showExtension == ShowExtensionEnum.hidePrograms && programExtensions.Contains(Path.GetExtension(name).ToLower()))))
+            if (file && Path.GetFileNameWithoutExtension(name) != "" && (showExtension == ShowExtensionEnum.hideAll || (showExtension == ShowExtensionEnum.hidePrograms && programExtensions.Contains(Path.GetExtension(name).ToLower()))))
             {
                 name = Path.GetFileNameWithoutExtension(name);
             }
@@ -154,7 +154,7 @@ namespace startevery
             menu.DropDownItems.Add(separator);
         }
 
-        static ToolStripMenuItem newItem(string text, object tag)
+        public static ToolStripMenuItem newItem(string text, object tag)
         {
             ToolStripMenuItem item = new ToolStripMenuItem(text) { Tag = tag, ForeColor = Form1.menuFontColor };
             item.MouseHover += new EventHandler(MainMenu.MenuItem_MouseHover);
@@ -251,8 +251,9 @@ namespace startevery
                     if (view != null)
                     {
                         view.ForeColor = Form1.menuFontColor;
-                        // Mono lays a host out at its control's preferred size, which MinimumSize raises.
-                        view.MinimumSize = view.Size = new Size(150 * savedSettings.filePreviewSize, 150 * savedSettings.filePreviewSize);
+                        // Mono lays a host out at its control's preferred size, which MinimumSize raises
+                        // and MaximumSize caps.
+                        view.MaximumSize = view.MinimumSize = view.Size = new Size(150 * savedSettings.filePreviewSize, 150 * savedSettings.filePreviewSize);
                         item.DropDownItems.Add(new ToolStripControlHost(view) { AutoSize = false, Size = view.Size });
                     }
                 }

@@ -84,9 +84,10 @@ namespace startevery.Tests
         }
 
         [Fact]
-        public void NetworkInfoListsThisMachinesInterfacesAndAddresses()
+        public void NetworkInfoListsThisMachinesInterfacesAndAddressesAndHoldsTheMenuOpen()
         {
             Form1 form = App.Start();
+            App.Open(form);
             ToolStripMenuItem menu = App.Get<ToolStripMenuItem>(form, "networkInformationMenu");
             App.Call(form, "systemMenu_DropDownOpened", null, EventArgs.Empty);
             Assert.Single(menu.DropDownItems);
@@ -96,6 +97,10 @@ namespace startevery.Tests
             NetworkInterface nic = nics.First(n => n.GetIPProperties().UnicastAddresses.Count > 0);
             ToolStripMenuItem item = menu.DropDownItems.Cast<ToolStripMenuItem>().First(i => i.Text.StartsWith(nic.Name + " "));
             Assert.Contains(nic.GetIPProperties().UnicastAddresses[0].Address.ToString(), item.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+            // Resting on an address holds off the auto-hide, as on every other item.
+            App.Call(item.DropDownItems[item.DropDownItems.Count - 1], "OnMouseHover", EventArgs.Empty);
+            Assert.False(Form1.timerAh.Enabled);
+            App.Menu(form).Close();
         }
 
         [Fact]

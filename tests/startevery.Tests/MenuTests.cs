@@ -21,6 +21,17 @@ namespace startevery.Tests
         }
 
         [Fact]
+        public void ClosingTheMenuEmptiesItsListsOnTheUiThread()
+        {
+            Form1 form = App.Start();
+            int thread = 0;
+            SubMenu.mostUsedMenu.DropDown.ItemAdded += (s, e) => thread = Environment.CurrentManagedThreadId;
+            App.Open(form).Close();
+            for (int i = 0; i < 20 && thread == 0; i++) App.Pump();
+            Assert.Equal(Environment.CurrentManagedThreadId, thread);
+        }
+
+        [Fact]
         public void PointerInAnActiveCornerOpensTheMenu()
         {
             Form1 form = App.Start();
@@ -91,6 +102,8 @@ namespace startevery.Tests
             Assert.All(settings, item => Assert.NotNull(Form1.systemItemsImageDict[(string)item.Tag]));
             ToolStripMenuItem apps = App.Open(form).Items.OfType<ToolStripMenuItem>().Single(i => MainMenuEnum.WindowsApps.Equals(i.Tag));
             App.Menu(form).Close();
+            // A lone "&" is a mnemonic marker, which the menu does not show.
+            Assert.All(apps.DropDownItems.Cast<ToolStripItem>(), x => Assert.DoesNotContain("&", x.Text.Replace("&&", "")));
 
             string[] addresses = { "ms-settings:yourinfo", "ms-settings:appsfeatures", "ms-settings:bluetooth", "ms-settings:easeofaccess-display",
                 "ms-settings:gaming-gamebar", "ms-settings:network", "ms-settings:personalization", "ms-settings:privacy-general", "ms-settings:display",
@@ -124,9 +137,12 @@ namespace startevery.Tests
         }
 
         [Fact]
-        public void AboutItemsOpenTheirPages()
+        public void AboutShowsTheProgramsNameAndVersionAndItsItemsOpenTheirPages()
         {
             Form1 form = App.Start();
+            App.Call(form, "othersMenu_DropDownOpening", null, EventArgs.Empty);
+            Assert.Equal("Start Everywhere", App.Item(form, "appNameMenu").Text);
+            Assert.Equal("Version: 1.0.0 [Freeware]", App.Item(form, "versionMenu").Text);
             string log = App.Startable("https://www.tools-site.example/index.php/contact", "https://www.tools-site.example/index.php/start-everywhere");
             App.Click(form, "aboutMenu_DropDownItemClicked", App.Item(form, "donationMenu"));
             App.Click(form, "aboutMenu_DropDownItemClicked", App.Item(form, "versionMenu"));

@@ -131,11 +131,14 @@ namespace startevery.Tests
             ToolStripMenuItem custom = RootItem(form, MenuTypeEnum.Custom1, dir);
             Open(custom);
             ToolStripMenuItem note = Item(custom, "note.txt"), pic = Item(custom, "pic.png");
+            File.AppendAllText((string)note.Tag, new string('\n', 200));
 
             App.Call(typeof(SubMenu), "FileItem_DropDownOpening", note, EventArgs.Empty);
             ToolStripControlHost preview = Assert.IsType<ToolStripControlHost>(note.DropDownItems[0]);
-            Assert.Equal("text of note.txt", preview.Control.Text);
+            Assert.StartsWith("text of note.txt\n", preview.Control.Text);
+            note.DropDown.PerformLayout();
             Assert.Equal(new Size(300, 300), preview.Control.Size);
+            Assert.Equal(300, preview.Bounds.Height);
             Assert.IsType<ToolStripSeparator>(note.DropDownItems[1]);
             Assert.Equal(new[] { "Properties", "OpenFolder", "PowerShell", "Cmd" }, note.DropDownItems.Cast<ToolStripItem>().Skip(2).Select(x => x.Tag));
 
@@ -215,6 +218,7 @@ namespace startevery.Tests
             App.Settings.showExtension = (int)ShowExtensionEnum.hideAll;
             Assert.Equal(new[] { "setup", "app", "site", "notes" }, names.Select(x => SubMenu.cutFileName(x)));
             Assert.Equal("Mr. Smith", SubMenu.cutFileName("Mr. Smith", false));
+            Assert.Equal(".profile", SubMenu.cutFileName(".profile"));
             App.Settings.showExtension = (int)ShowExtensionEnum.hidePrograms;
             Assert.Equal(new[] { "setup", "app", "site", "notes.txt" }, names.Select(x => SubMenu.cutFileName(x)));
             App.Settings.showExtension = (int)ShowExtensionEnum.showall;
