@@ -169,6 +169,8 @@ namespace startevery.Tests
         public void MenuOrderAndFileInfoSettingsOpenOneFormOnOffWhoseTogglesSaveTheSettings()
         {
             Form1 form = App.Start();
+            // Main Menu Order is reached through the open menu, whose opening names Most Used and Recent.
+            App.Open(form).Close();
             App.Call(form, "mainMenuOrderMenu_DropDownOpening", null, EventArgs.Empty);
             App.Call(form, "moreFileInfoMenu_DropDownOpening", null, EventArgs.Empty);
             App.Click(form, "mainMenuOrderMenu_DropDownItemClicked", App.Item(form, "settingsMenuOrderMenu"));
