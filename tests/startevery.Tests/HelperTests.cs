@@ -128,7 +128,9 @@ namespace startevery.Tests
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
             File.WriteAllText(file, "");
             GetIcon.getImage(file);
+            GetIcon.getImage(Path.ChangeExtension(file, ".exe"));
             Assert.NotEmpty(GetIcon.extDict);
+            Assert.NotEmpty(GetIcon.lnkDict);
 
             FormSettings settings = new FormSettings();
             settings.Show();

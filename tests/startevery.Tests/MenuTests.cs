@@ -163,6 +163,7 @@ namespace startevery.Tests
         {
             Form1 form = App.Start();
             App.Click(form, "mainMenuOrderMenu_DropDownItemClicked", App.Item(form, "swapMenu"));
+            App.Settings.Reload();
             Assert.True(App.Settings.swapParts);
             ToolStripItem[] items = App.Open(form).Items.Cast<ToolStripItem>().ToArray();
             Assert.Equal(Form1.powerMenuOrig, items[0]);
@@ -188,6 +189,7 @@ namespace startevery.Tests
             foreach (string hook in new[] { "startedKeyHook", "startedMouseHook" })
                 typeof(Form1).GetField(hook, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, true);
             App.Call(form, "leftWindowsKeyMenu_Click", null, EventArgs.Empty);
+            App.Settings.Reload();
             App.Call(form, "startButtonClickMenu_Click", null, EventArgs.Empty);
             App.Settings.Reload();
             Assert.Equal(new[] { false, true, false }, new[] { App.Settings.leftWinKey, App.Settings.rightWinKey, App.Settings.startMouseClick });

@@ -84,6 +84,7 @@ namespace startevery.Tests
             App.Settings.Reset();
             App.AnswerFile(file);
             App.Click(form, "settingsMenu_DropDownItemClicked", App.Item(form, "importMenu"));
+            App.Settings.Reload();
             Assert.Equal(3, App.Settings.colorProfile);
             Assert.True(App.Settings.darkTheme);
             Assert.Equal("Games", App.Settings.CustomMenuName[2]);
