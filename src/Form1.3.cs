@@ -364,7 +364,10 @@ namespace startevery
             try
             {
                 // The extension submenus are rebuilt on each opening by the iniTextensionTextBox
-                // calls, so they are emptied on close and their text boxes disposed.
+                // calls, so they are hidden, emptied on close and their text boxes disposed
+                // (Mono closes this drop-down before its open children and skips an empty one).
+                textExtensionsMenu.HideDropDown();
+                imageExtensionsMenu.HideDropDown();
                 ToolStripItem[] boxes = textExtensionsMenu.DropDownItems.Cast<ToolStripItem>().Concat(imageExtensionsMenu.DropDownItems.Cast<ToolStripItem>()).ToArray();
                 textExtensionsMenu.DropDownItems.Clear();
                 imageExtensionsMenu.DropDownItems.Clear();

@@ -270,6 +270,9 @@ namespace startevery
             System.Collections.Specialized.StringCollection list = extensionType == ExtensionTypeEnum.Text ? savedSettings.textExtensions : savedSettings.imageExtensions;
             menu.DropDownItems.Clear();
             ToolStripTextBox textBox = new ToolStripTextBox { Text = string.Join(" ", list.Cast<string>()), AutoSize = false, Width = 300 };
+            // On the text box control, as for the file preview: Mono's host does not pass its mouse events on.
+            textBox.Control.MouseHover += MainMenu.MenuItem_MouseHover;
+            textBox.Control.MouseLeave += MainMenu.MenuItem_MouseLeave;
             textBox.TextChanged += (s, ev) =>
             {
                 list.Clear();

@@ -159,6 +159,8 @@ namespace startevery
             newItem.MouseLeave += new EventHandler(MenuItem_MouseLeave);
             newItem.DropDownItemClicked += new ToolStripItemClickedEventHandler(MenuItem_DropDownItemClicked);
             newItem.DropDownOpened += new EventHandler(MenuItem_DropDownOpened);
+            newItem.DropDown.Font = contextMenuStrip.Font;
+            newItem.DropDown.ImageScalingSize = contextMenuStrip.ImageScalingSize;
 
             List<ToolStripMenuItem> win10MenuItems = new List<ToolStripMenuItem>();
 

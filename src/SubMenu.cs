@@ -254,6 +254,9 @@ namespace startevery
                         // Mono lays a host out at its control's preferred size, which MinimumSize raises
                         // and MaximumSize caps.
                         view.MaximumSize = view.MinimumSize = view.Size = new Size(150 * savedSettings.filePreviewSize, 150 * savedSettings.filePreviewSize);
+                        // On the control itself: Mono's host does not pass its control's mouse events on.
+                        view.MouseHover += new EventHandler(MainMenu.MenuItem_MouseHover);
+                        view.MouseLeave += new EventHandler(MainMenu.MenuItem_MouseLeave);
                         item.DropDownItems.Add(new ToolStripControlHost(view) { AutoSize = false, Size = view.Size });
                     }
                 }

@@ -122,9 +122,13 @@ namespace startevery.Tests
             System.Threading.ThreadExceptionEventHandler caught = (s, e) => thrown = e.Exception;
             Application.ThreadException += caught;
             box.Focus();
+            Form1.timerAh.Start();
+            App.Call(box.Control, "OnMouseHover", EventArgs.Empty);
+            Assert.False(Form1.timerAh.Enabled);
             box.Text += " .sh";
             filePreview.HideDropDown();
             App.Pump();
+            Assert.False(textExtensions.DropDown.Visible);
             Application.ThreadException -= caught;
             Assert.Null(thrown);
             App.Settings.Reload();
@@ -150,6 +154,10 @@ namespace startevery.Tests
             Assert.Equal(3, App.Settings.menuSize);
             Assert.Equal(Form1.currentFonts[2], menu.Font);
             Assert.Equal(new Size(App.Settings.imageSize3, App.Settings.imageSize3), menu.ImageScalingSize);
+            ToolStripMenuItem apps = App.Open(form).Items.OfType<ToolStripMenuItem>().Single(i => MainMenuEnum.WindowsApps.Equals(i.Tag));
+            Assert.Equal(menu.Font, apps.DropDown.Font);
+            Assert.Equal(menu.ImageScalingSize, apps.DropDown.ImageScalingSize);
+            menu.Close();
         }
 
         [Fact]

@@ -139,6 +139,10 @@ namespace startevery.Tests
             note.DropDown.PerformLayout();
             Assert.Equal(new Size(300, 300), preview.Control.Size);
             Assert.Equal(300, preview.Bounds.Height);
+            // Resting on the preview holds off the auto-hide.
+            Form1.timerAh.Start();
+            App.Call(preview.Control, "OnMouseHover", EventArgs.Empty);
+            Assert.False(Form1.timerAh.Enabled);
             Assert.IsType<ToolStripSeparator>(note.DropDownItems[1]);
             Assert.Equal(new[] { "Properties", "OpenFolder", "PowerShell", "Cmd" }, note.DropDownItems.Cast<ToolStripItem>().Skip(2).Select(x => x.Tag));
 
