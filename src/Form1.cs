@@ -498,13 +498,13 @@ namespace startevery
             List<string> CustomMenuPath = new List<string>();
             List<string> textExtensions = new List<string>();
             List<string> imageExtensions = new List<string>();
-            XmlReader reader = XmlReader.Create(o.FileName);
+            using (XmlReader reader = XmlReader.Create(o.FileName))
             while (reader.Read())
             {
                 // The try wraps one element only. Empty or non-numeric text makes Convert.ToInt32
                 // throw, and the loop skips just that element, which keeps its current value. An
                 // XML syntax error (from Read or ReadString) passes the catch, so it ends the import
-                // and goes to the caller's handler before Save runs.
+                // and goes to the caller's handler before Save runs; the using closes the file.
                 try
                 {
                     // Scalar settings are written straight into savedSettings while reading,
@@ -655,7 +655,6 @@ namespace startevery
                 }
                 catch (Exception ex) when (!(ex is XmlException)) { }
             }
-            reader.Close();
             // The imported colours replace the saved ones only when the file holds exactly as many
             // entries as the saved list; any other count discards them without notice. They are
             // copied into the existing collection element by element, so its length never changes.
