@@ -172,8 +172,8 @@ namespace startevery {
         private List<Point> activeCornerPoints = new List<Point>();
         private List<ToolsMenuStruct> toolsMenuItemsList = new List<ToolsMenuStruct>();
         private Image enableImage, disableImage;
-        private ToolStripItem lastGoodmodeRootMenu;
-        private object lastGoodmodeItem;
+        private ToolStripItem lastGodModeRootMenu;
+        private object lastGodModeItem;
 
         /// <summary>
         /// A process-wide message filter that lets the mouse wheel scroll a drop-down menu the

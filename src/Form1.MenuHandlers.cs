@@ -333,8 +333,8 @@ namespace startevery
                     // Size n gives a square panel of (n+1)*16 pixels, e.g. size 2 gives 48x48.
                     n = (n + 1) * 16;
                     this.Size = new Size(n, n);
-                    Point panelPositin = new Point(Properties.Settings.Default.panelPosX, Properties.Settings.Default.panelPosY);
-                    Rectangle rectPanel = new Rectangle(panelPositin, Size);
+                    Point panelPosition = new Point(Properties.Settings.Default.panelPosX, Properties.Settings.Default.panelPosY);
+                    Rectangle rectPanel = new Rectangle(panelPosition, Size);
                     bool validPosition = false;
                     foreach (Screen s in Screen.AllScreens)
                     {
@@ -347,7 +347,7 @@ namespace startevery
                     }
                     if (validPosition)
                     {
-                        this.Location = panelPositin;
+                        this.Location = panelPosition;
                     }
                     else
                     {

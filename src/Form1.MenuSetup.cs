@@ -16,30 +16,30 @@ namespace startevery
 		{
 			// Modifier flags follow RegisterHotKey: Alt 1, Ctrl 2, Shift 4, Win 8. For example,
 			// Ctrl+Alt gives MOD_NOREPEAT plus 3.
-			int num = MOD_NOREPEAT;
+			int modifiers = MOD_NOREPEAT;
 			int keyCode = Properties.Settings.Default.keyCode;
 			if (Properties.Settings.Default.modAlt)
 			{
-				num++;
+				modifiers++;
 			}
 			if (Properties.Settings.Default.modShift)
 			{
-				num += 4;
+				modifiers += 4;
 			}
 			if (Properties.Settings.Default.modCtrl)
 			{
-				num += 2;
+				modifiers += 2;
 			}
 			if (Properties.Settings.Default.modWin)
 			{
-				num += 8;
+				modifiers += 8;
 			}
 			try
 			{
 				// The old registration with id 1 is removed first, so re-registering with new keys
 				// replaces it instead of failing as a duplicate.
 				removeHotkey();
-				RegisterHotKey(Handle, 1, num, keyCode);
+				RegisterHotKey(Handle, 1, modifiers, keyCode);
 			}
 			catch (Exception ex)
 			{
@@ -173,18 +173,18 @@ namespace startevery
 			// is attached.
 			if (Screen.AllScreens.Count() == 1)
 			{
-				ActiveCornersEnum activeCornersEnum2 = activeCornersEnum;
+				ActiveCornersEnum singleScreenMode = activeCornersEnum;
 				if (activeCornersEnum == ActiveCornersEnum.OnlyPrimary)
 				{
-					activeCornersEnum2 = ActiveCornersEnum.All;
+					singleScreenMode = ActiveCornersEnum.All;
 				}
 				else if (activeCornersEnum == ActiveCornersEnum.ExceptPrimary)
 				{
-					activeCornersEnum2 = ActiveCornersEnum.Disable;
+					singleScreenMode = ActiveCornersEnum.Disable;
 				}
-				if (activeCornersEnum != activeCornersEnum2)
+				if (activeCornersEnum != singleScreenMode)
 				{
-					activeCornersEnum = activeCornersEnum2;
+					activeCornersEnum = singleScreenMode;
 					Properties.Settings.Default.activeCornersMode = (int)activeCornersEnum;
 					Properties.Settings.Default.Save();
 				}
@@ -482,36 +482,36 @@ namespace startevery
 			{
 				return;
 			}
-			List<string> list = new List<string>();
-			List<string> list2 = new List<string>();
-			list2.Add(Environment.GetFolderPath(Environment.SpecialFolder.CommonPrograms));
-			list2.Add(Environment.GetFolderPath(Environment.SpecialFolder.Programs));
-			list2.Add(Environment.GetFolderPath(Environment.SpecialFolder.CommonDesktopDirectory));
-			list2.Add(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+			List<string> files = new List<string>();
+			List<string> folders = new List<string>();
+			folders.Add(Environment.GetFolderPath(Environment.SpecialFolder.CommonPrograms));
+			folders.Add(Environment.GetFolderPath(Environment.SpecialFolder.Programs));
+			folders.Add(Environment.GetFolderPath(Environment.SpecialFolder.CommonDesktopDirectory));
+			folders.Add(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
 			if (bufferingLevel == 2)
 			{
-				list2.Add(Environment.GetFolderPath(Environment.SpecialFolder.Recent));
-				list2.Add(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile));
-				list2.Add(Environment.GetFolderPath(Environment.SpecialFolder.Personal));
+				folders.Add(Environment.GetFolderPath(Environment.SpecialFolder.Recent));
+				folders.Add(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile));
+				folders.Add(Environment.GetFolderPath(Environment.SpecialFolder.Personal));
 			}
-			foreach (string item in list2)
+			foreach (string folder in folders)
 			{
 				try
 				{
 					// If a folder throws while being scanned with AllDirectories, all of that
 					// folder's results are lost, not only the unreadable subfolder.
-					list.AddRange(Directory.GetFiles(item, "*.lnk*", SearchOption.AllDirectories));
+					files.AddRange(Directory.GetFiles(folder, "*.lnk*", SearchOption.AllDirectories));
 				}
 				catch
 				{
 				}
 			}
-			foreach (string item2 in list)
+			foreach (string file in files)
 			{
 				try
 				{
 					// Called only to warm the icon cache. The returned image is not kept here.
-					GetIcon.getImage(item2);
+					GetIcon.getImage(file);
 				}
 				catch
 				{
@@ -561,10 +561,10 @@ namespace startevery
 							iconThemeClassic(item);
 							break;
 						case IconThemeEnum.Round:
-							iconThemeType2(item);
+							iconThemeRound(item);
 							break;
 						case IconThemeEnum.Image:
-							iconThemeType3(item);
+							iconThemeImage(item);
 							break;
 						}
 					}
@@ -574,32 +574,32 @@ namespace startevery
 				}
 				// changeMenuOrder runs only when some layout option differs from the default, so
 				// an unmodified menu is never rebuilt.
-				bool flag = false;
+				bool layoutChanged = false;
 				if (savedSettings.reversePart1)
 				{
-					flag = true;
+					layoutChanged = true;
 				}
 				if (savedSettings.reversePart2)
 				{
-					flag = true;
+					layoutChanged = true;
 				}
 				if (savedSettings.swapParts)
 				{
-					flag = true;
+					layoutChanged = true;
 				}
 				if (savedSettings.hideMostUsed)
 				{
-					flag = true;
+					layoutChanged = true;
 				}
 				if (savedSettings.hideRecent)
 				{
-					flag = true;
+					layoutChanged = true;
 				}
 				if (savedSettings.hidePowerOff)
 				{
-					flag = true;
+					layoutChanged = true;
 				}
-				if (flag)
+				if (layoutChanged)
 				{
 					changeMenuOrder();
 				}
@@ -615,85 +615,85 @@ namespace startevery
 		/// </summary>
 		private void changeMenuOrder()
 		{
-			List<ToolStripItem> list = new List<ToolStripItem>();
-			List<ToolStripItem> list2 = new List<ToolStripItem>();
-			ToolStripItem toolStripItem = null;
+			List<ToolStripItem> part1 = new List<ToolStripItem>();
+			List<ToolStripItem> part2 = new List<ToolStripItem>();
+			ToolStripItem separator = null;
 			foreach (ToolStripItem item in contextMenuStrip1.Items)
 			{
 				if (item is ToolStripSeparator)
 				{
 					// Each separator overwrites the previous one, so the split is made at the last
 					// separator and only that separator is put back.
-					toolStripItem = item;
+					separator = item;
 				}
-				else if (toolStripItem == null)
+				else if (separator == null)
 				{
-					list.Add(item);
+					part1.Add(item);
 				}
 				else
 				{
-					list2.Add(item);
+					part2.Add(item);
 				}
 			}
 			if (savedSettings.reversePart1)
 			{
-				list.Reverse();
+				part1.Reverse();
 			}
 			if (savedSettings.reversePart2)
 			{
-				list2.Reverse();
+				part2.Reverse();
 			}
 			if (savedSettings.swapParts)
 			{
-				List<ToolStripItem> list3 = list;
-				list = list2;
-				list2 = list3;
+				List<ToolStripItem> swap = part1;
+				part1 = part2;
+				part2 = swap;
 			}
-			List<ToolStripItem> list4 = new List<ToolStripItem>();
-			foreach (ToolStripItem item2 in list)
+			List<ToolStripItem> newOrder = new List<ToolStripItem>();
+			foreach (ToolStripItem item in part1)
 			{
-				list4.Add(item2);
+				newOrder.Add(item);
 			}
-			list4.Add(toolStripItem);
-			foreach (ToolStripItem item3 in list2)
+			newOrder.Add(separator);
+			foreach (ToolStripItem item in part2)
 			{
-				list4.Add(item3);
+				newOrder.Add(item);
 			}
 			// The strip is cleared before re-adding, because an item can have only one owner.
 			// Adding an item to systemMenu removes it from the top level.
 			contextMenuStrip1.Items.Clear();
-			foreach (ToolStripItem item4 in list4)
+			foreach (ToolStripItem item in newOrder)
 			{
 				try
 				{
-					if (item4.Tag != null && item4.Tag is MainMenuEnum)
+					if (item.Tag != null && item.Tag is MainMenuEnum)
 					{
-						if (savedSettings.hideMostUsed && (MainMenuEnum)item4.Tag == MainMenuEnum.MostUsed)
+						if (savedSettings.hideMostUsed && (MainMenuEnum)item.Tag == MainMenuEnum.MostUsed)
 						{
-							systemMenu.DropDownItems.Add(item4);
+							systemMenu.DropDownItems.Add(item);
 							continue;
 						}
-						if (savedSettings.hideRecent && (MainMenuEnum)item4.Tag == MainMenuEnum.Recent)
+						if (savedSettings.hideRecent && (MainMenuEnum)item.Tag == MainMenuEnum.Recent)
 						{
-							systemMenu.DropDownItems.Add(item4);
+							systemMenu.DropDownItems.Add(item);
 							continue;
 						}
-						if (savedSettings.hidePowerOff && (MainMenuEnum)item4.Tag == MainMenuEnum.PowerOff)
+						if (savedSettings.hidePowerOff && (MainMenuEnum)item.Tag == MainMenuEnum.PowerOff)
 						{
-							systemMenu.DropDownItems.Add(item4);
+							systemMenu.DropDownItems.Add(item);
 							continue;
 						}
 					}
 					// Each add sits in its own try, so an item that cannot be placed is dropped
 					// and the rest of the menu is still rebuilt.
-					contextMenuStrip1.Items.Add(item4);
+					contextMenuStrip1.Items.Add(item);
 				}
 				catch
 				{
 				}
 			}
 		}
-		private void iconThemeType3(ToolStripItem menuItem)
+		private void iconThemeImage(ToolStripItem menuItem)
 		{
 			Image image = null;
 			if (menuItem.Tag is menuTypeStruct)
@@ -778,7 +778,7 @@ namespace startevery
 			}
 			menuItem.Image = ClassMyImages.ChangeToColor((Bitmap)image, menuFontColor);
 		}
-		private void iconThemeType2(ToolStripItem menuItem)
+		private void iconThemeRound(ToolStripItem menuItem)
 		{
 			if (menuItem.Tag is menuTypeStruct)
 			{

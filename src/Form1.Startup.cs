@@ -264,7 +264,7 @@ namespace startevery
         /// The extension submenu holds one text box with the extensions, separated by spaces;
         /// editing it saves the list at once.
         /// </summary>
-        private void iniTextensionTextBox(ExtensionTypeEnum extensionType)
+        private void initExtensionTextBox(ExtensionTypeEnum extensionType)
         {
             ToolStripMenuItem menu = extensionType == ExtensionTypeEnum.Text ? textExtensionsMenu : imageExtensionsMenu;
             System.Collections.Specialized.StringCollection list = extensionType == ExtensionTypeEnum.Text ? savedSettings.textExtensions : savedSettings.imageExtensions;

@@ -117,8 +117,8 @@ namespace startevery
                 // Clear the old items and last-clicked markers first, so the markers never point
                 // at removed items. When enableGroup is off, the menu stays empty.
                 godModeMenu.DropDownItems.Clear();
-                lastGoodmodeRootMenu = null;
-                lastGoodmodeItem = null;
+                lastGodModeRootMenu = null;
+                lastGodModeItem = null;
 
                 if (savedSettings.enableGroup == false)
                     return;
@@ -202,7 +202,7 @@ namespace startevery
                 {
                     // Only the last clicked item gets a background. All others are reset on each
                     // opening.
-                    subItem.BackgroundImage = subItem == lastGoodmodeItem ? ClassMyImages.menuBackImage(subItem, godModeMenu.ForeColor) : null;
+                    subItem.BackgroundImage = subItem == lastGodModeItem ? ClassMyImages.menuBackImage(subItem, godModeMenu.ForeColor) : null;
 
                     // Items whose lowercased first word matches the previous item share one image.
                     // The list was sorted by Text in godModeMenuInit, which keeps such items
@@ -254,8 +254,8 @@ namespace startevery
                 // The markers are set only after InvokeVerb returns, so a failing verb leaves the
                 // previous selection marked.
                 folderItem.InvokeVerb();
-                lastGoodmodeItem = sender;
-                lastGoodmodeRootMenu = toolStripMenuItem.OwnerItem;
+                lastGodModeItem = sender;
+                lastGodModeRootMenu = toolStripMenuItem.OwnerItem;
             }
             catch (Exception ex)
             {
@@ -281,7 +281,7 @@ namespace startevery
                         else
                         {
                             // A check image marks the group that holds the last clicked item.
-                            item.Image = lastGoodmodeRootMenu == item ? ClassMyImages.ChangeToColor(Resources.enable, godModeMenu.ForeColor) : null;
+                            item.Image = lastGodModeRootMenu == item ? ClassMyImages.ChangeToColor(Resources.enable, godModeMenu.ForeColor) : null;
                         }
                     }
                     catch { }
@@ -332,8 +332,8 @@ namespace startevery
                 this.textPreviewMenu.Image = savedSettings.enableTextPreview ? this.enableImage : this.disableImage;
                 this.imagePreviewMenu.Image = savedSettings.enableImagePreview ? this.enableImage : this.disableImage;
                 this.fileInfoMenu.Image = savedSettings.enableFileInfo ? this.enableImage : this.disableImage;
-                iniTextensionTextBox(ExtensionTypeEnum.Text);
-                iniTextensionTextBox(ExtensionTypeEnum.Image);
+                initExtensionTextBox(ExtensionTypeEnum.Text);
+                initExtensionTextBox(ExtensionTypeEnum.Image);
             }
             catch { }
         }
@@ -363,7 +363,7 @@ namespace startevery
         {
             try
             {
-                // The extension submenus are rebuilt on each opening by the iniTextensionTextBox
+                // The extension submenus are rebuilt on each opening by the initExtensionTextBox
                 // calls, so they are hidden, emptied on close and their text boxes disposed
                 // (Mono closes this drop-down before its open children and skips an empty one).
                 textExtensionsMenu.HideDropDown();
