@@ -913,26 +913,26 @@ namespace startevery
             {
                 enableImage = ClassMyImages.ChangeToColor(Properties.Resources.enable, menuFontColor);
                 disableImage = ClassMyImages.ChangeToColor(Properties.Resources.disable, menuFontColor);
-                settingsMenu.Image = (Image)ClassMyImages.ChangeToColor(Properties.Resources.settings, menuFontColor);
+                settingsMenu.Image = ClassMyImages.ChangeToColor(Properties.Resources.settings, menuFontColor);
                 // Status images come from savedSettings, while the key and click toggles below
                 // read Properties.Settings.Default.
                 activeCornersMenu.Image = (savedSettings.activeCornersMode == (int)ActiveCornersEnum.Disable ? disableImage : enableImage);
                 // The saved menu, panel and icon theme sizes index the number images directly.
-                menuSizeMenu.Image = (Image)ClassMyImages.ChangeToColor((Bitmap)SubMenu.numbersPng[savedSettings.menuSize], menuFontColor);
-                panelMenu.Image = (Image)ClassMyImages.ChangeToColor((Bitmap)SubMenu.numbersPng[savedSettings.panelSize], menuFontColor);
-                iconThemeMenu.Image = (Image)ClassMyImages.ChangeToColor((Bitmap)SubMenu.numbersPng[savedSettings.iconTheme], menuFontColor);
-                aboutMenu.Image = (Image)ClassMyImages.ChangeToColor(Properties.Resources.info, menuFontColor);
-                restartAsAdminMenu.Image = (Image)ClassMyImages.ChangeToColor(Properties.Resources.restart, menuFontColor);
-                translatorsMenu.Image = (Image)ClassMyImages.ChangeToColor(Properties.Resources.global, menuFontColor);
-                mainMenuOrderMenu.Image = (Image)ClassMyImages.ChangeToColor(startevery.Properties.Resources.menuorder, menuFontColor);
-                filePreviewMenu.Image = (Image)ClassMyImages.ChangeToColor(startevery.Properties.Resources.preview, menuFontColor);
+                menuSizeMenu.Image = ClassMyImages.ChangeToColor((Bitmap)SubMenu.numbersPng[savedSettings.menuSize], menuFontColor);
+                panelMenu.Image = ClassMyImages.ChangeToColor((Bitmap)SubMenu.numbersPng[savedSettings.panelSize], menuFontColor);
+                iconThemeMenu.Image = ClassMyImages.ChangeToColor((Bitmap)SubMenu.numbersPng[savedSettings.iconTheme], menuFontColor);
+                aboutMenu.Image = ClassMyImages.ChangeToColor(Properties.Resources.info, menuFontColor);
+                restartAsAdminMenu.Image = ClassMyImages.ChangeToColor(Properties.Resources.restart, menuFontColor);
+                translatorsMenu.Image = ClassMyImages.ChangeToColor(Properties.Resources.global, menuFontColor);
+                mainMenuOrderMenu.Image = ClassMyImages.ChangeToColor(startevery.Properties.Resources.menuorder, menuFontColor);
+                filePreviewMenu.Image = ClassMyImages.ChangeToColor(startevery.Properties.Resources.preview, menuFontColor);
                 try
                 {
                     ToolStripMenuItem selectedTheme = getThemeMenuList()[savedSettings.colorProfile];
                     int i = themeMenu.DropDownItems.IndexOf(selectedTheme);
                     // The theme shows its menu position plus one, the same numbering used in the
                     // theme submenu.
-                    themeMenu.Image = (Image)ClassMyImages.ChangeToColor((Bitmap)SubMenu.numbersPng[i + 1], menuFontColor);
+                    themeMenu.Image = ClassMyImages.ChangeToColor((Bitmap)SubMenu.numbersPng[i + 1], menuFontColor);
                 }
                 catch { themeMenu.Image = null; }
                 restartAsAdminMenuText = restartAsAdminMenu.Text;

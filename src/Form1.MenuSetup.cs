@@ -133,12 +133,11 @@ namespace startevery
 			list.Add(MenuTypeEnum.MyDocuments);
 			list.Add(MenuTypeEnum.Dropbox);
 			list.Add(MenuTypeEnum.Custom1);
-			foreach (MenuTypeEnum item in (MenuTypeEnum[])Enum.GetValues(typeof(MenuTypeEnum)))
+			foreach (MenuTypeEnum item in Enum.GetValues(typeof(MenuTypeEnum)))
 			{
 				if (list.Contains(item))
 				{
-					string value = ((int)item).ToString();
-					Properties.Settings.Default.enabledMenuEnums.Add(value);
+					Properties.Settings.Default.enabledMenuEnums.Add(((int)item).ToString());
 				}
 			}
 			Properties.Settings.Default.Save();
@@ -199,10 +198,9 @@ namespace startevery
 			switch (activeCornersEnum)
 			{
 			case ActiveCornersEnum.All:
-				Screen[] allScreens3 = Screen.AllScreens;
-				foreach (Screen screen3 in allScreens3)
+				foreach (Screen screen in Screen.AllScreens)
 				{
-					addScreenPoints(screen3);
+					addScreenPoints(screen);
 				}
 				break;
 			case ActiveCornersEnum.OnlyPrimary:
@@ -210,8 +208,7 @@ namespace startevery
 				break;
 			case ActiveCornersEnum.ExceptPrimary:
 			{
-				Screen[] allScreens = Screen.AllScreens;
-				foreach (Screen screen in allScreens)
+				foreach (Screen screen in Screen.AllScreens)
 				{
 					if (!screen.Primary)
 					{
@@ -459,7 +456,7 @@ namespace startevery
 		public static void actualizeCustom()
 		{
 			MenuColorStruct value = MenuColorList.Last();
-			value.ImageMarginGradientBegin = (value.ImageMarginGradientMiddle = (value.ImageMarginGradientEnd = ColorTranslator.FromHtml(Properties.Settings.Default.customColors[0])));
+			value.ImageMarginGradientBegin = value.ImageMarginGradientMiddle = value.ImageMarginGradientEnd = ColorTranslator.FromHtml(Properties.Settings.Default.customColors[0]);
 			value.MenuBorder = ColorTranslator.FromHtml(Properties.Settings.Default.customColors[1]);
 			value.MenuItemBorder = ColorTranslator.FromHtml(Properties.Settings.Default.customColors[2]);
 			value.MenuItemSelected = ColorTranslator.FromHtml(Properties.Settings.Default.customColors[3]);
@@ -538,8 +535,7 @@ namespace startevery
 				MainMenu.win10AppsMenu.Text = LangClass.getTextFromDict("WinAppsMenu");
 				if (savedSettings.extendedMostUsed)
 				{
-					ToolStripMenuItem obj = SubMenu.mostUsedMenu;
-					obj.Text = obj.Text + " [" + savedSettings.mostUsedFile.Count + "]";
+					SubMenu.mostUsedMenu.Text += " [" + savedSettings.mostUsedFile.Count + "]";
 				}
 				IconThemeEnum iconTheme = (IconThemeEnum)savedSettings.iconTheme;
 				foreach (ToolStripItem item in contextMenuStrip1.Items)
@@ -783,10 +779,9 @@ namespace startevery
 			if (menuItem.Tag is menuTypeStruct)
 			{
 				MenuTypeEnum menuType = ((menuTypeStruct)menuItem.Tag).menuType;
-				Color color = Color.Blue;
 				// Value 0 gets dark green, Desktop2 dark blue, values of 11 and up olive, and
 				// everything else saddle brown.
-				color = (((int)menuType != 0) ? ((menuType != MenuTypeEnum.Desktop2) ? (((int)menuType >= 11) ? Color.DarkOliveGreen : Color.SaddleBrown) : Color.DarkBlue) : Color.DarkGreen);
+				Color color = menuType != MenuTypeEnum.Programs2 ? (menuType != MenuTypeEnum.Desktop2 ? (menuType >= MenuTypeEnum.Custom1 ? Color.DarkOliveGreen : Color.SaddleBrown) : Color.DarkBlue) : Color.DarkGreen;
 				menuItem.Image = ClassMyImages.getCircle32(color);
 			}
 			else if (menuItem.Tag is MainMenuEnum)
@@ -810,8 +805,7 @@ namespace startevery
 			if (menuItem.Tag is menuTypeStruct)
 			{
 				MenuTypeEnum menuType = ((menuTypeStruct)menuItem.Tag).menuType;
-				Color color = Color.Blue;
-				color = (((int)menuType != 0) ? ((menuType != MenuTypeEnum.Desktop2) ? (((int)menuType >= 11) ? Color.DarkOliveGreen : Color.SaddleBrown) : Color.DarkBlue) : Color.DarkGreen);
+				Color color = menuType != MenuTypeEnum.Programs2 ? (menuType != MenuTypeEnum.Desktop2 ? (menuType >= MenuTypeEnum.Custom1 ? Color.DarkOliveGreen : Color.SaddleBrown) : Color.DarkBlue) : Color.DarkGreen;
 				menuItem.Image = MainMenu.getColorImage(color);
 			}
 			else if (menuItem.Tag is MainMenuEnum)

@@ -123,7 +123,6 @@ namespace startevery
                 if (savedSettings.enableGroup == false)
                     return;
 
-                string shellGodmode = "shell:::{ED7BA470-8E54-465E-825C-99712043E01C}";
                 // The shell object is late bound through dynamic, so every member call below is
                 // resolved at run time.
                 dynamic shell = Activator.CreateInstance(Type.GetTypeFromProgID("Shell.Application"));
@@ -152,7 +151,7 @@ namespace startevery
                 if (folderItemL.Count > 100)
                 {
                     int itemCountOld = folderItemL.Count;
-                    folderItemL = folderItemL.OrderBy(x => x.Text).ToList<ToolStripMenuItem>();
+                    folderItemL = folderItemL.OrderBy(x => x.Text).ToList();
                     SubMenu.groupList(folderItemL);
                     // groupList is expected to shrink the list in place. If the count did not
                     // drop, the menu is left empty.
@@ -163,7 +162,7 @@ namespace startevery
                     // the menu empty, and the block below is skipped.
                     if (folderItemL.Count > 15 && folderItemL.Count < 50)
                     {
-                        godModeMenu.DropDownItems.AddRange(folderItemL.Cast<ToolStripMenuItem>().ToArray<ToolStripMenuItem>());
+                        godModeMenu.DropDownItems.AddRange(folderItemL.ToArray());
                     }
 
                     if (godModeMenu.DropDownItems.Count > 0)
@@ -298,7 +297,6 @@ namespace startevery
                 // nothing here.
                 if (e.ClickedItem.Tag != null && e.ClickedItem.Tag is string && e.ClickedItem.Tag.ToString() == openAllItemsText)
                 {
-                    string shellGodmode = "shell:::{ED7BA470-8E54-465E-825C-99712043E01C}";
                     System.Diagnostics.Process.Start(shellGodmode);
                 }
             }

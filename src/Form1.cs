@@ -65,12 +65,12 @@ namespace startevery
                     if (x is ToolStripSeparator || x.Tag == null) continue;
                     try
                     {
-                        if ((int)x.Tag == savedSettings.currentLanguage) x.BackgroundImage = (Image)ClassMyImages.menuBackImage(x as ToolStripMenuItem, menuFontColor);
+                        if ((int)x.Tag == savedSettings.currentLanguage) x.BackgroundImage = ClassMyImages.menuBackImage(x as ToolStripMenuItem, menuFontColor);
                         else x.BackgroundImage = null;
                     }
                     catch { }
                 }
-                translateMenu.Image = (Image)ClassMyImages.ChangeToColor(Properties.Resources.rightarrow, menuFontColor);
+                translateMenu.Image = ClassMyImages.ChangeToColor(Properties.Resources.rightarrow, menuFontColor);
             }
             catch { }
         }
@@ -152,18 +152,18 @@ namespace startevery
                 // numbered images, or no image for None.
                 if (savedSettings.iconTheme == (int)IconThemeEnum.Image)
                 {
-                    thisPCMenu.Image = (Image)ClassMyImages.ChangeToColor(Properties.Resources.bwwindowsexplorer, menuFontColor);
-                    controlPanelMenu.Image = (Image)ClassMyImages.ChangeToColor(Properties.Resources.bwcontrolpanel, menuFontColor);
-                    adminToolsMenu.Image = (Image)ClassMyImages.ChangeToColor(Properties.Resources.bwadministrativetools, menuFontColor);
-                    windows10SettingsMenu.Image = (Image)ClassMyImages.ChangeToColor(Properties.Resources.bwwindowssettings, menuFontColor);
-                    toolsMenu.Image = (Image)ClassMyImages.ChangeToColor(Properties.Resources.bwtools, menuFontColor);
-                    godModeMenu.Image = (Image)ClassMyImages.ChangeToColor(Properties.Resources.bwgodmode, menuFontColor);
-                    commandPromtMenu.Image = (Image)ClassMyImages.ChangeToColor(Properties.Resources.bwcommandline, menuFontColor);
-                    powerShellMenu.Image = (Image)ClassMyImages.ChangeToColor(Properties.Resources.bwpowershell, menuFontColor);
-                    taskManagerMenu.Image = (Image)ClassMyImages.ChangeToColor(Properties.Resources.bwtaskmanager, menuFontColor);
-                    drivesMenu.Image = (Image)ClassMyImages.ChangeToColor(Properties.Resources.drive, menuFontColor);
-                    networkInformationMenu.Image = (Image)ClassMyImages.ChangeToColor(Properties.Resources.network, menuFontColor);
-                    directXDiagnosticMenu.Image = (Image)ClassMyImages.ChangeToColor(Properties.Resources.dxdiag, menuFontColor);
+                    thisPCMenu.Image = ClassMyImages.ChangeToColor(Properties.Resources.bwwindowsexplorer, menuFontColor);
+                    controlPanelMenu.Image = ClassMyImages.ChangeToColor(Properties.Resources.bwcontrolpanel, menuFontColor);
+                    adminToolsMenu.Image = ClassMyImages.ChangeToColor(Properties.Resources.bwadministrativetools, menuFontColor);
+                    windows10SettingsMenu.Image = ClassMyImages.ChangeToColor(Properties.Resources.bwwindowssettings, menuFontColor);
+                    toolsMenu.Image = ClassMyImages.ChangeToColor(Properties.Resources.bwtools, menuFontColor);
+                    godModeMenu.Image = ClassMyImages.ChangeToColor(Properties.Resources.bwgodmode, menuFontColor);
+                    commandPromtMenu.Image = ClassMyImages.ChangeToColor(Properties.Resources.bwcommandline, menuFontColor);
+                    powerShellMenu.Image = ClassMyImages.ChangeToColor(Properties.Resources.bwpowershell, menuFontColor);
+                    taskManagerMenu.Image = ClassMyImages.ChangeToColor(Properties.Resources.bwtaskmanager, menuFontColor);
+                    drivesMenu.Image = ClassMyImages.ChangeToColor(Properties.Resources.drive, menuFontColor);
+                    networkInformationMenu.Image = ClassMyImages.ChangeToColor(Properties.Resources.network, menuFontColor);
+                    directXDiagnosticMenu.Image = ClassMyImages.ChangeToColor(Properties.Resources.dxdiag, menuFontColor);
                 }
                 else
                 {
@@ -201,7 +201,7 @@ namespace startevery
                 foreach (ToolStripItem x in translatorsMenu.DropDownItems)
                 {
                     // Only tagged entries get the highlight background.
-                    if (x.Tag != null) x.BackgroundImage = (Image)ClassMyImages.menuBackImage(x, menuFontColor);
+                    if (x.Tag != null) x.BackgroundImage = ClassMyImages.menuBackImage(x, menuFontColor);
                 }
             }
             catch { }
@@ -228,7 +228,7 @@ namespace startevery
                 {
                     // Each theme item shows the numbersPng entry at its own Tag value. An untagged
                     // item throws on the cast and keeps its image.
-                    x.Image = (Image)ClassMyImages.ChangeToColor((Bitmap)SubMenu.numbersPng[(int)x.Tag], menuFontColor);
+                    x.Image = ClassMyImages.ChangeToColor((Bitmap)SubMenu.numbersPng[(int)x.Tag], menuFontColor);
                 }
                 catch { }
             }
@@ -242,7 +242,7 @@ namespace startevery
                 {
                     // Only the item whose Tag matches the saved theme is highlighted, and every
                     // other item has its background cleared.
-                    x.BackgroundImage = (Image)((int)x.Tag == savedSettings.iconTheme ? ClassMyImages.menuBackImage(x, menuFontColor) : null);
+                    x.BackgroundImage = (int)x.Tag == savedSettings.iconTheme ? ClassMyImages.menuBackImage(x, menuFontColor) : null;
                 }
                 catch { }
             }
@@ -294,12 +294,12 @@ namespace startevery
                         classicMenu.Image = ClassMyImages.getCircle32(Color.FromArgb(200, 50, 50));
                         break;
                     case IconThemeEnum.Image:
-                        shutDownMenu.Image = (Image)ClassMyImages.ChangeToColor(Properties.Resources.bwpoweroff, menuFontColor);
-                        restartMenu.Image = (Image)ClassMyImages.ChangeToColor(Properties.Resources.restart, menuFontColor);
-                        logOffMenu.Image = (Image)ClassMyImages.ChangeToColor(Properties.Resources.bwlogoff, menuFontColor);
-                        sleepMenu.Image = (Image)ClassMyImages.ChangeToColor(Properties.Resources.bwsleep, menuFontColor);
-                        hibernateMenu.Image = (Image)ClassMyImages.ChangeToColor(Properties.Resources.bwhibernate, menuFontColor);
-                        classicMenu.Image = (Image)ClassMyImages.ChangeToColor(Properties.Resources.bwclassic, menuFontColor);
+                        shutDownMenu.Image = ClassMyImages.ChangeToColor(Properties.Resources.bwpoweroff, menuFontColor);
+                        restartMenu.Image = ClassMyImages.ChangeToColor(Properties.Resources.restart, menuFontColor);
+                        logOffMenu.Image = ClassMyImages.ChangeToColor(Properties.Resources.bwlogoff, menuFontColor);
+                        sleepMenu.Image = ClassMyImages.ChangeToColor(Properties.Resources.bwsleep, menuFontColor);
+                        hibernateMenu.Image = ClassMyImages.ChangeToColor(Properties.Resources.bwhibernate, menuFontColor);
+                        classicMenu.Image = ClassMyImages.ChangeToColor(Properties.Resources.bwclassic, menuFontColor);
                         break;
                 }
             }
@@ -315,7 +315,7 @@ namespace startevery
                     if (x.Tag == null) continue;
                     // The last used power action is highlighted. Untagged items are left as they
                     // are.
-                    x.BackgroundImage = (Image)((int)x.Tag == savedSettings.lastPowerOff ? ClassMyImages.menuBackImage(x, menuFontColor) : null);
+                    x.BackgroundImage = (int)x.Tag == savedSettings.lastPowerOff ? ClassMyImages.menuBackImage(x, menuFontColor) : null;
                 }
                 catch { }
             }
@@ -330,7 +330,7 @@ namespace startevery
                     // This index does not wrap like the one in the system menu. An index
                     // numbersPng cannot serve throws, and the catch leaves that item's image as it
                     // was.
-                    settingsMenu.DropDownItems[i].Image = (Image)(savedSettings.iconTheme == (int)IconThemeEnum.None ? null : ClassMyImages.ChangeToColor((Bitmap)SubMenu.numbersPng[(i + 1)], menuFontColor));
+                    settingsMenu.DropDownItems[i].Image = savedSettings.iconTheme == (int)IconThemeEnum.None ? null : ClassMyImages.ChangeToColor((Bitmap)SubMenu.numbersPng[i + 1], menuFontColor);
                 }
                 catch { }
             }
@@ -518,138 +518,138 @@ namespace startevery
                         // import, and unknown elements are ignored.
                         if (reader.Name == customColorsText)
                         {
-                            string str = reader.ReadString(); customColors.Add(str);
+                            customColors.Add(reader.ReadString());
                         }
                         else if (reader.Name == colorProfileText)
                         {
-                            string str = reader.ReadString(); savedSettings.colorProfile = Convert.ToInt32(str);
+                            savedSettings.colorProfile = Convert.ToInt32(reader.ReadString());
                         }
                         else if (reader.Name == menuFontsText)
                         {
-                            string str = reader.ReadString(); menuFonts.Add(str);
+                            menuFonts.Add(reader.ReadString());
                         }
                         else if (reader.Name == menuSizeText)
                         {
-                            string str = reader.ReadString(); savedSettings.menuSize = Convert.ToInt32(str);
+                            savedSettings.menuSize = Convert.ToInt32(reader.ReadString());
                         }
                         else if (reader.Name == imageSize1Text)
                         {
-                            string str = reader.ReadString(); savedSettings.imageSize1 = Convert.ToInt32(str);
+                            savedSettings.imageSize1 = Convert.ToInt32(reader.ReadString());
                         }
                         else if (reader.Name == imageSize2Text)
                         {
-                            string str = reader.ReadString(); savedSettings.imageSize2 = Convert.ToInt32(str);
+                            savedSettings.imageSize2 = Convert.ToInt32(reader.ReadString());
                         }
                         else if (reader.Name == imageSize3Text)
                         {
-                            string str = reader.ReadString(); savedSettings.imageSize3 = Convert.ToInt32(str);
+                            savedSettings.imageSize3 = Convert.ToInt32(reader.ReadString());
                         }
                         else if (reader.Name == iconThemeText)
                         {
-                            string str = reader.ReadString(); savedSettings.iconTheme = Convert.ToInt32(str);
+                            savedSettings.iconTheme = Convert.ToInt32(reader.ReadString());
                         }
                         else if (reader.Name == panelSizeText)
                         {
-                            string str = reader.ReadString(); savedSettings.panelSize = Convert.ToInt32(str);
+                            savedSettings.panelSize = Convert.ToInt32(reader.ReadString());
                         }
                         else if (reader.Name == darkThemeText)
                         {
                             // Booleans round-trip only through bool.ToString: export writes "True"
                             // or "False", and this ordinal comparison accepts exactly "True". Any
                             // other text, including "true", reads as false.
-                            string str = reader.ReadString(); savedSettings.darkTheme = str == true.ToString();
+                            savedSettings.darkTheme = reader.ReadString() == true.ToString();
                         }
                         else if (reader.Name == classicFontStyleText)
                         {
-                            string str = reader.ReadString(); savedSettings.classicFontStyle = str == true.ToString();
+                            savedSettings.classicFontStyle = reader.ReadString() == true.ToString();
                         }
                         else if (reader.Name == enabledMenuEnumsText)
                         {
-                            string str = reader.ReadString(); enabledMenuEnums.Add(str);
+                            enabledMenuEnums.Add(reader.ReadString());
                         }
                         else if (reader.Name == CustomMenuNameText)
                         {
-                            string str = reader.ReadString(); CustomMenuName.Add(str);
+                            CustomMenuName.Add(reader.ReadString());
                         }
                         else if (reader.Name == CustomMenuPathText)
                         {
-                            string str = reader.ReadString(); CustomMenuPath.Add(str);
+                            CustomMenuPath.Add(reader.ReadString());
                         }
                         else if (reader.Name == win10AppsSettingsText)
                         {
-                            string str = reader.ReadString(); savedSettings.win10AppsMenu = str == true.ToString();
+                            savedSettings.win10AppsMenu = reader.ReadString() == true.ToString();
                         }
                         else if (reader.Name == extendedMostUsedText)
                         {
-                            string str = reader.ReadString(); savedSettings.extendedMostUsed = str == true.ToString();
+                            savedSettings.extendedMostUsed = reader.ReadString() == true.ToString();
                         }
                         else if (reader.Name == reversePart1Text)
                         {
-                            string str = reader.ReadString(); savedSettings.reversePart1 = str == true.ToString();
+                            savedSettings.reversePart1 = reader.ReadString() == true.ToString();
                         }
                         else if (reader.Name == reversePart2Text)
                         {
-                            string str = reader.ReadString(); savedSettings.reversePart2 = str == true.ToString();
+                            savedSettings.reversePart2 = reader.ReadString() == true.ToString();
                         }
                         else if (reader.Name == swapPartsText)
                         {
-                            string str = reader.ReadString(); savedSettings.swapParts = str == true.ToString();
+                            savedSettings.swapParts = reader.ReadString() == true.ToString();
                         }
                         else if (reader.Name == hideMostUsedText)
                         {
-                            string str = reader.ReadString(); savedSettings.hideMostUsed = str == true.ToString();
+                            savedSettings.hideMostUsed = reader.ReadString() == true.ToString();
                         }
                         else if (reader.Name == hideRecentText)
                         {
-                            string str = reader.ReadString(); savedSettings.hideRecent = str == true.ToString();
+                            savedSettings.hideRecent = reader.ReadString() == true.ToString();
                         }
                         else if (reader.Name == hidePowerOffText)
                         {
-                            string str = reader.ReadString(); savedSettings.hidePowerOff = str == true.ToString();
+                            savedSettings.hidePowerOff = reader.ReadString() == true.ToString();
                         }
                         else if (reader.Name == filePreviewSizeText)
                         {
-                            string str = reader.ReadString(); savedSettings.filePreviewSize = Convert.ToInt32(str);
+                            savedSettings.filePreviewSize = Convert.ToInt32(reader.ReadString());
                         }
                         else if (reader.Name == enableTextPreviewText)
                         {
-                            string str = reader.ReadString(); savedSettings.enableTextPreview = str == true.ToString();
+                            savedSettings.enableTextPreview = reader.ReadString() == true.ToString();
                         }
                         else if (reader.Name == enableImagePreviewText)
                         {
-                            string str = reader.ReadString(); savedSettings.enableImagePreview = str == true.ToString();
+                            savedSettings.enableImagePreview = reader.ReadString() == true.ToString();
                         }
                         else if (reader.Name == enableFileInfoText)
                         {
-                            string str = reader.ReadString(); savedSettings.enableFileInfo = str == true.ToString();
+                            savedSettings.enableFileInfo = reader.ReadString() == true.ToString();
                         }
                         else if (reader.Name == textExtensionsText)
                         {
-                            string str = reader.ReadString(); textExtensions.Add(str);
+                            textExtensions.Add(reader.ReadString());
                         }
                         else if (reader.Name == imageExtensionsText)
                         {
-                            string str = reader.ReadString(); imageExtensions.Add(str);
+                            imageExtensions.Add(reader.ReadString());
                         }
                         else if (reader.Name == enablePropertiesText)
                         {
-                            string str = reader.ReadString(); savedSettings.enableProperties = str == true.ToString();
+                            savedSettings.enableProperties = reader.ReadString() == true.ToString();
                         }
                         else if (reader.Name == enableVirusTotalText)
                         {
-                            string str = reader.ReadString(); savedSettings.enableVirusTotal = str == true.ToString();
+                            savedSettings.enableVirusTotal = reader.ReadString() == true.ToString();
                         }
                         else if (reader.Name == enablePowerShellText)
                         {
-                            string str = reader.ReadString(); savedSettings.enablePowerShell = str == true.ToString();
+                            savedSettings.enablePowerShell = reader.ReadString() == true.ToString();
                         }
                         else if (reader.Name == enableCmdText)
                         {
-                            string str = reader.ReadString(); savedSettings.enableCmd = str == true.ToString();
+                            savedSettings.enableCmd = reader.ReadString() == true.ToString();
                         }
                         else if (reader.Name == enableOpenFolderText)
                         {
-                            string str = reader.ReadString(); savedSettings.enableOpenFolder = str == true.ToString();
+                            savedSettings.enableOpenFolder = reader.ReadString() == true.ToString();
                         }
                     }
                 }
