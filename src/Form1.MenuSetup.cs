@@ -742,7 +742,7 @@ namespace startevery
 					// The custom entries are offset so that, if Custom1 is 11, it maps to index 0
 					// and then to numbersPng[1], Custom2 to numbersPng[2], and so on. numbersPng
 					// therefore needs at least nine entries for Custom8.
-					int index = (int)menuType - 11;
+					int index = menuType - MenuTypeEnum.Custom1;
 					image = ClassMyImages.ChangeToColor((Bitmap)SubMenu.numbersPng[index + 1], menuFontColor);
 					break;
 				}

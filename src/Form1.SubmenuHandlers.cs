@@ -586,7 +586,7 @@ namespace startevery
             {
                 image = ClassMyImages.ChangeToColor(Resources.bwsystem, menuFontColor);
             }
-            else if (savedSettings.iconTheme != 0)
+            else if (savedSettings.iconTheme != (int)IconThemeEnum.None)
             {
                 if (driveInfo.DriveType == DriveType.Network)
                     image = ClassMyImages.ChangeToColor(Resources.networkdrive, menuFontColor);

@@ -779,9 +779,9 @@ namespace startevery
                     // and path from settings slot value − 11, so value 13 uses CustomMenuName[2]
                     // and CustomMenuPath[2]. Every other menu shows a fixed localized label
                     // instead of a path.
-                    if ((int)item >= 11 && (int)item <= 18)
+                    if (item >= MenuTypeEnum.Custom1 && item <= MenuTypeEnum.Custom8)
                     {
-                        int o = (int)item - 11;
+                        int o = item - MenuTypeEnum.Custom1;
                         r.Text = savedSettings.CustomMenuName[o];
                         r.SubItems.Add(savedSettings.CustomMenuPath[o]);
                     }
@@ -979,20 +979,18 @@ namespace startevery
         {
             try
             {
-                int poeValue = 0;
+                int poeValue = (int)PowerOffEnum.disabled;
                 if (rbDisablePower.Checked)
                 {
-                    poeValue = 0;
+                    poeValue = (int)PowerOffEnum.disabled;
                 }
                 else if (rbClassic.Checked)
                 {
-                    // The raw values written here (disabled 0, shut down 1, classic 2) must equal
-                    // the PowerOffEnum values tested in powerOffModeInit.
-                    poeValue = 2;
+                    poeValue = (int)PowerOffEnum.classic;
                 }
                 else
                 {
-                    poeValue = 1;
+                    poeValue = (int)PowerOffEnum.shutdown;
                 }
 
                 savedSettings.defaultPowerOff = poeValue;
@@ -1094,7 +1092,7 @@ namespace startevery
 
             // Custom menu i is read from row 11 + i, so rows must stay one per MenuTypeEnum value,
             // in enum order, for these positions to match enum values 11 to 18.
-            int cmIndex = 11;
+            int cmIndex = (int)MenuTypeEnum.Custom1;
             for (int i = 0; i < 8; i++)
             {
                 try
@@ -1234,10 +1232,9 @@ namespace startevery
             }
 
             MenuTypeEnum mte = (MenuTypeEnum)listView1.SelectedItems[0].Tag;
-            int index = (int)mte;
 
             // Only custom folder menus (11 to 18) can be renamed or pointed to another directory.
-            if (index >= 11 && index <= 18)
+            if (mte >= MenuTypeEnum.Custom1 && mte <= MenuTypeEnum.Custom8)
             {
                 if (!tabControl1.TabPages.Contains(tabChange))
                     tabControl1.TabPages.Add(tabChange);
@@ -1284,7 +1281,7 @@ namespace startevery
                 int index = (int)mte;
 
                 // Custom menus are numbered from 1, so enum 11 shows "Custom 1".
-                tbOriginalName.Text = "Custom " + ((index - 11) + 1).ToString();
+                tbOriginalName.Text = "Custom " + (index - (int)MenuTypeEnum.Custom1 + 1).ToString();
                 // The enum value is used as the row position. This relies on the same
                 // row-per-enum-value order that listviewSave depends on.
                 tbCurrentName.Text = listView1.Items[index].SubItems[0].Text;

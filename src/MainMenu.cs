@@ -227,7 +227,7 @@ namespace startevery
 
                         // The "Open All Items" entry always gets the arrow, in every theme, and is
                         // never highlighted.
-                        if (subMenu.Tag != null && subMenu.Tag.ToString() == "Open All Items")
+                        if (subMenu.Tag != null && subMenu.Tag.ToString() == Form1.openAllItemsText)
                         {
                             subMenu.Image = ClassMyImages.ChangeToColor(Properties.Resources.rightarrow, Form1.menuFontColor);
                             continue;
@@ -239,17 +239,17 @@ namespace startevery
                         //-------------------------
 
                         //- Resimleri ayarla -
-                        if (savedSettings.iconTheme == 0)
+                        if (savedSettings.iconTheme == (int)IconThemeEnum.None)
                         {
                             // Theme 0 also clears icons left by earlier opens.
                             subMenu.Image = null;
                             continue;
                         }
 
-                        if (savedSettings.iconTheme != 3)
+                        if (savedSettings.iconTheme != (int)IconThemeEnum.Image)
                         {
                             List<Image> imageList = squareImageList;
-                            if (savedSettings.iconTheme == 2)
+                            if (savedSettings.iconTheme == (int)IconThemeEnum.Round)
                             {
                                 imageList = circleImageList;
                             }
@@ -481,7 +481,7 @@ namespace startevery
 
             // Types below 11 use built-in names, translated as keys without spaces, so "Recent
             // Files" is looked up as "RecentFiles".
-            if ((int)MenuTypeEnumItem < 11)
+            if (MenuTypeEnumItem < MenuTypeEnum.Custom1)
             {
                 ps.name = LangClass.getTextFromDict(ps.name.Replace(" ", ""));
             }
