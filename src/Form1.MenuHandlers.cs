@@ -579,10 +579,14 @@ namespace startevery
                 List<string> startedList = new List<string>();
                 foreach (Process p in pList)
                 {
-                    if (toolsMenuItemsList.Any(x => x.ProcessName.ToLower() == p.ProcessName.ToLower()))
+                    try
                     {
-                        startedList.Add(p.ProcessName.ToLower());
+                        if (toolsMenuItemsList.Any(x => x.ProcessName.ToLower() == p.ProcessName.ToLower()))
+                        {
+                            startedList.Add(p.ProcessName.ToLower());
+                        }
                     }
+                    catch { } // a process that has ended since the list was read has no name
                 }
                 foreach (ToolStripMenuItem mainItem in toolsMenu.DropDownItems)
                 {

@@ -552,6 +552,8 @@ namespace startevery
         {
             try
             {
+                // Mono closes this drop-down before the open ones of its items, which Clear would leave on screen.
+                foreach (ToolStripMenuItem item in drivesMenu.DropDownItems.OfType<ToolStripMenuItem>()) item.HideDropDown();
                 drivesMenu.DropDownItems.Clear();
                 drivesMenu.DropDownItems.Add("Cica"); //hogy tudja hoverolni a mintaha le lenne zarva akkor is, ezert kell hozza legalabb egy item
             }

@@ -86,10 +86,18 @@ namespace startevery.Tests
         {
             Form1 form = App.Start();
             ToolStripMenuItem drives = App.Item(form, "drivesMenu");
-            App.Call(form, "drivesMenu_DropDownOpening", drives, EventArgs.Empty);
+            App.Open(form);
+            Form1.systemMenuOrig.ShowDropDown();
+            drives.ShowDropDown();
             ToolStripMenuItem help = drives.DropDownItems.OfType<ToolStripMenuItem>().Last();
             Assert.Equal("?", help.Text);
             Assert.NotEmpty(help.DropDownItems);
+            // Closing Drives empties it, and hides the drop-down of its "?" item first.
+            help.ShowDropDown();
+            drives.HideDropDown();
+            App.Pump();
+            Assert.False(help.DropDown.Visible);
+            Assert.Equal("Cica", drives.DropDownItems[0].Text);
         }
 
         [Fact]
